@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// 巨蜘蛛
+/// </summary>
+public class EnemySpider :Enemy
+{
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class LoadScene : MonoBehaviour {
+
+	public void Init(float waitTime)
+    {
+        Invoke(@"GoToNextScene", waitTime);
+	}
+
+    private void GoToNextScene()
+    {
+
+        Debug.Log("scene");
+        Application.LoadLevel(GM.currentSceneName);
+    }
+}

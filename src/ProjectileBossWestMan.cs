@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Uses the base enemy projectile behaviour unchanged.
+/// </summary>
+public class ProjectileBossWestMan : ProjectileEnemy {
+	
+	
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class T_WitchStaff : Tower {
+    public Transform firePoint2;
+    public PotionFormWitchStaff potionMPPre,potionHPPre;
+    public int maxCount = 2;
+
+    protected System.Collections.Generic.List<PotionFormWitchStaff> potions = new System.Collections.Generic.List<PotionFormWitchStaff>();
+
+    protected override void UpdateState()
+    {
+        if (state == CharState.Death)
+            return;
+        // New potions are made only while fewer than maxCount are in stock, so the staff stops
+        // producing once full and resumes after RemovePotion frees a slot.
+        if (IsATKTime() && potions.Count<maxCount) {
+            Attack ();
+
+            // Resetting paramTime restarts the attack interval only when a potion was actually
+            // made.
+            paramTime = Time.time;
+        }
+    }
+
+    protected override void Attack ()
+    {
+        PotionFormWitchStaff p;
+        // The first potion goes on firePoint and any later one on firePoint2, so two stocked
+        // potions sit at separate points.
+        if (potions.Count==0) {
+            p = KMTools.AddChild<PotionFormWitchStaff>(firePoint.gameObject,RangePotionPre());
+        }
+        else
+            p = KMTools.AddChild<PotionFormWitchStaff>(firePoint2.gameObject,RangePotionPre());
+        p.Init (this);
+        potions.Add (p);
+    }
+
+    protected PotionFormWitchStaff RangePotionPre(){
+        PotionFormWitchStaff p;
+        // An even chance between the health and the mana potion prefab.
+        if (KMTools.OddsByInt (50))
+            p = potionHPPre;
+        else
+            p = potionMPPre;
+        return p;
+    }
+
+    public void RemovePotion(PotionFormWitchStaff p){
+        // A potion not in the list is ignored, so a repeated removal is harmless.
+        if(potions.Contains(p))
+            potions.Remove(p);
+    }
+}

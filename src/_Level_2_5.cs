@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class _Level_2_5 : _Level_Base
+{
+    public static _Level_2_5 go;
+
+    void Awake()
+    {
+        // The last Awake to run wins; the field is never cleared, so it can point at a destroyed
+        // level.
+        go = this;
+    }
+}
