@@ -132,7 +132,7 @@ public class BossEmperor : Boss {
 
     protected Projectile AddProjectile03(GameObject posGO)
     {
-        Projectile p = DradaLia.AddChild<Projectile>(posGO, projPre03);
+        Projectile p = KMTools.AddChild<Projectile>(posGO, projPre03);
         p.transform.parent = ProjectileCtrl.self;
         p.Init(this, attackTarget);
         return p;

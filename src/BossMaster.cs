@@ -97,7 +97,7 @@ public class BossMaster : Boss {
 
     protected Projectile AddProjectile02(GameObject posGO)
     {
-        Projectile p = DradaLia.AddChild<Projectile>(posGO, projMaster);
+        Projectile p = KMTools.AddChild<Projectile>(posGO, projMaster);
         p.transform.parent = ProjectileCtrl.self;
         p.Init(this, attackTarget);
         return p;

@@ -63,7 +63,7 @@ public class BossSpiderSiren : Boss {
     protected override void ColdDownAction()
     {
         // The base cooldown action runs only when OddsByInt(10) is true.
-        if (DradaLia.OddsByInt(10))
+        if (KMTools.OddsByInt(10))
             base.ColdDownAction();
     }
 
@@ -112,7 +112,7 @@ public class BossSpiderSiren : Boss {
     public virtual Projectile AddProjectile02(GameObject posGO)
     {
         // Spawned with three false flags on AddChild, unlike AddProjectile.
-        Projectile p = DradaLia.AddChild<Projectile>(posGO, projPre02, false, false, false);
+        Projectile p = KMTools.AddChild<Projectile>(posGO, projPre02, false, false, false);
         p.transform.parent = ProjectileCtrl.self;
         p.Init(this, attackTarget);
         return p;
@@ -135,7 +135,7 @@ public class BossSpiderSiren : Boss {
     public void CreateFire06()
     {
         // Spawned at the boss itself, not at a fire point.
-        Projectile p = DradaLia.AddChild<Projectile>(gameObject, projPre06, false, false, false);
+        Projectile p = KMTools.AddChild<Projectile>(gameObject, projPre06, false, false, false);
 
         p.transform.parent = ProjectileCtrl.self;
 
@@ -144,7 +144,7 @@ public class BossSpiderSiren : Boss {
 
     public virtual Projectile AddProjectile03(GameObject posGO)
     {
-        Projectile p03 = DradaLia.AddChild<Projectile>(posGO, projPre03, false, false, false);
+        Projectile p03 = KMTools.AddChild<Projectile>(posGO, projPre03, false, false, false);
         p03.transform.parent = ProjectileCtrl.self;
         p03.Init(this, attackTarget);
         return p03;

@@ -29,7 +29,7 @@ public class KMUITools : MonoBehaviour {
 	}
 	
 	// add msg box
-	public void ShowMessageBox(string title, string body , string ok , KMUIMessageBox.Callback callback)
+	public void ShowMessageBox(string title, string body , string ok , KMUIMessageBox.Callback callback = null)
 	{
         var go = KMTools.AddGameObj(uiParentObj, msgBoxPrefab);
 		// Only z is forced to -500; x and y keep whatever the prefab and parent gave them.

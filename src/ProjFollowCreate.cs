@@ -35,7 +35,7 @@ public class ProjFollowCreate : ProjectileEnemy {
 			return;
 		}
 
-		Projectile p = DradaLia.AddChild<Projectile>(gameObject, projPre);
+		Projectile p = KMTools.AddChild<Projectile>(gameObject, projPre);
 		// Reparented under the projectile root so it does not follow or die with this carrier.
 		p.transform.parent = ProjectileCtrl.self;
 		p.Init(parent, target);

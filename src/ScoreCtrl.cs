@@ -165,6 +165,7 @@ public class ScoreCtrl : MonoBehaviour
             GM.SaveLevelScore(totalScore);
         }
         GM.SavePlayerData();
+        if (Application.loadedLevelName[Application.loadedLevelName.Length - 1] - '0' >= KMGlobalVar.freeADSmallLevelSince) KMADController.Instance.ShowAD();
         this.enabled = false;
     }
 

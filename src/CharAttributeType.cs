@@ -1,0 +1,11 @@
+public enum CharAttributeType
+{
+    Fire,
+    Ice,
+    Poison,
+    Quicken,
+    Vertigo,
+    Electricity,
+    Recover,
+    Chaos,
+}

@@ -1,0 +1,6 @@
+public enum Difficulty
+{
+    Easy,
+    Normal,
+    Hard,
+}

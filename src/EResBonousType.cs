@@ -1,0 +1,5 @@
+public enum EResBonousType
+{
+    Gems,
+    SkillPoints,
+}

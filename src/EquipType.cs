@@ -1,0 +1,9 @@
+public enum EquipType
+{
+    Weapon,
+    Cloth,
+    Helmet,
+    Necklace,
+    Ring,
+    Boot,
+}

@@ -1,0 +1,12 @@
+public enum IAPItemEnum
+{
+    FewGems,
+    SomeGems,
+    MoreGems,
+    LotsOfGems,
+    FewSkillPoints,
+    SomeSkillPoints,
+    MoreSkillPoints,
+    LotsOfSkillPoints,
+    RemoveADs,
+}

@@ -1,0 +1,6 @@
+public enum LifeBodyType
+{
+    Char,
+    Enemy,
+    Tower,
+}

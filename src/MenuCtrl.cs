@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class MenuCtrl : MonoBehaviour
+{
+    public static MenuCtrl self;
+    public bool isInit;
+    public BigLevel[] AllBigLevels;
+    public GameObject iapPanelMain;
+    public GameObject iapPanelDialog;
+    public GameObject[] iapDialogContents;
+
+    void Awake()
+    {
+        self = this;
+    }
+
+    /// <summary>
+    /// Achievements are selected and loaded before any refresh, then listed; each chapter opens
+    /// its levels after the last level of the chapter before it.
+    /// </summary>
+    void Start()
+    {
+        AchievementCtrl.LoadLocalAch();
+        AchievementCtrl.SelectPlayer(GM.getStatChar.strKey);
+        AchievementCtrl.Init();
+        AchievementCtrl.RefreshAllAch();
+        LocalAchieveCtrl.self.Init();
+        EquipCtrl.self.Init();
+        IAPController.instance.Init();
+        string before = null;
+        foreach (BigLevel b in AllBigLevels)
+        {
+            before = b.Init(before);
+        }
+        isInit = true;
+    }
+}

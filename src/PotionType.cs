@@ -1,0 +1,6 @@
+public enum PotionType
+{
+    Red,
+    HP,
+    MP,
+}

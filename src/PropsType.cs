@@ -1,0 +1,5 @@
+public enum PropsType
+{
+    Equip,
+    Consumable,
+}

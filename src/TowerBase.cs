@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class TowerBase : MonoBehaviour
+{
+    public Tower tower;
+}

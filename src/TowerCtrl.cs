@@ -1,0 +1,70 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Builds towers: the icon being dragged (current) is placed, on release, on the free TowerBase
+/// under the touch.
+/// </summary>
+public class TowerCtrl : MonoBehaviour
+{
+	public static TowerCtrl self;
+	public TowerIcon current; // the icon being dragged
+	public GameObject lackMPTowerSprPre;
+	public TowerIcon[] icons; // the icons of the unlocked towers
+	public Transform selectSpr; // marks the icon being dragged
+	public TowerBase towerBasePre;
+
+	protected List<Tower> towers = new List<Tower>();
+
+	void Awake()
+	{
+		self = this;
+	}
+
+	void Start()
+	{
+		foreach(TowerIcon icon in icons)
+			icon.Init();
+	}
+
+	void Update()
+	{
+		// The press of the dragged icon has been released.
+		if(current == null || UICamera.pressedObject != null)
+			return;
+		RaycastHit hit;
+		if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, 100, LayerMaskCtrl.TBaseLM))
+		{
+			TowerBase tb = hit.collider.GetComponent<TowerBase>();
+			if(tb.tower == null)
+			{
+				Tower t = Instantiate(current.towerPrefab, tb.transform.position, Quaternion.identity) as Tower;
+				t.stat = GM.FindTowerStat(current.towerID);
+				tb.tower = t;
+				towers.Add(t);
+				current.SetColdDown();
+				AchievementCtrl.curAch.buildTowers++;
+			}
+		}
+		current = null;
+		GameCtrl.self.isDragIcon = false;
+	}
+
+	public void SetSelectSpr(TowerIcon icon)
+	{
+		selectSpr.position = icon.transform.position;
+	}
+
+	// A new base, e.g. where the Bagua tree died.
+	public void AddTowerBase(Vector3 pos)
+	{
+		Instantiate(towerBasePre, pos, Quaternion.identity);
+	}
+
+	// The towers turn on the enemy the hero picked.
+	public void ChangeAttackTargetToAllT(LifeBody target)
+	{
+		foreach(Tower t in towers)
+			t.SetAttackTarget(target);
+	}
+}

@@ -1,0 +1,6 @@
+public enum TrapQuality
+{
+    Normal,
+    High,
+    Super,
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class TxtHUD : MonoBehaviour
+{
+    public HUDText mText;
+}
