@@ -46,7 +46,7 @@ public static partial class Scenes
             return new StatEnemy
             {
                 HP = HP, maxHP = HP, ATK = ATK, DEF = DEF, moveSpeed = speed, ATKRange = range, ATKInterval = interval,
-                copper = copper, EXP = EXP, pctCopper = 80, lookRange = 60, hitRecover = 0.3f, force = 20, underAttackCount = 2,
+                copper = copper, EXP = EXP, pctCopper = 80, lookRange = 60, hitRecover = 0.3f, underAttackCount = 2,
             };
         }
         // The unit: collider on layer Enemy, nav agent, rigidbody, model with clips, HUDPos, HUD; a
@@ -61,7 +61,6 @@ public static partial class Scenes
             col.height = 2 * size;
             go.AddComponent<NavMeshAgent>();
             go.AddComponent<Rigidbody>().useGravity = false;
-            go.AddComponent<AudioSource>();
             Child(go, "HUDPos", new Vector3(0, 2.5f * size, 0));
             GameObject model = Child(go, "model", Vector3.zero);
             Animation anim = model.AddComponent<Animation>();
@@ -127,11 +126,11 @@ public static partial class Scenes
         follower.projPre = shot;
 
         // The level keys.
-        enemyCtrl.allEnemyPre.Add(Unit<EnemyArmyStrong02>("E_OrcWarrior", Stat(40, 8, 1, 2.5f, 2, 1.5f, 6, 5), 1));
-        enemyCtrl.allEnemyPre.Add(Unit<EnemyNormalZombie>("E_Skull", Stat(30, 6, 0, 2, 2, 1.5f, 4, 4), 1));
-        enemyCtrl.allEnemyPre.Add(Unit<EnemyArmyNormal02>("E_OrcLancer", Stat(35, 8, 1, 2, 8, 2, 6, 6), 1,
+        enemyCtrl.allEnemyPre.Add(Unit<EnemyArmyStrong02>("E_OrcWarrior", Stat(40, 8, 1, 3, 2, 1.5f, 6, 5), 1));
+        enemyCtrl.allEnemyPre.Add(Unit<EnemyNormalZombie>("E_Skull", Stat(35, 6, 0, 3, 2, 1.5f, 4, 4), 1));
+        enemyCtrl.allEnemyPre.Add(Unit<EnemyArmyNormal02>("E_OrcLancer", Stat(35, 6, 1, 3, 8, 2, 6, 6), 1,
             Proj<ProjectileArmyNormal>("ProjectileArmyNormal", 10, 0.6f, 3)));
-        enemyCtrl.allEnemyPre.Add(Unit<EnemyRanged>("E_Spiritist", Stat(30, 10, 0, 2, 9, 2.5f, 8, 8), 1, shot));
+        enemyCtrl.allEnemyPre.Add(Unit<EnemyRanged>("E_Spiritist", Stat(35, 10, 0, 3, 9, 2.5f, 8, 8), 1, shot));
         enemyCtrl.allEnemyPre.Add(Unit<EnemyFogZombie02>("E_MediumMonster", Stat(60, 6, 2, 2, 4, 4, 10, 10), 1.2f, fog));
         enemyCtrl.allEnemyPre.Add(Unit<EnemyGiantSpider>("E_OneEyeGiant", Stat(100, 14, 3, 1.8f, 2.5f, 2, 15, 15), 1.5f));
         enemyCtrl.allEnemyPre.Add(Unit<EnemyCateranThin>("E_GreenGoblin", Stat(35, 7, 1, 3, 2, 1.2f, 6, 6), 1));
@@ -160,7 +159,7 @@ public static partial class Scenes
             enemyCtrl.allBossPre.Add(b);
 
         // The classes no level key uses.
-        enemyCtrl.allEnemyPre.Add(Unit<Enemy>("E_Enemy", Stat(30, 6, 0, 2, 2, 1.5f, 4, 4), 1));
+        enemyCtrl.allEnemyPre.Add(Unit<Enemy>("E_Enemy", Stat(35, 6, 0, 2, 2, 1.5f, 4, 4), 1));
         enemyCtrl.allEnemyPre.Add(Unit<EnemyNormalZombie02>("E_NormalZombie02", Stat(35, 7, 1, 2, 2, 1.5f, 5, 5), 1));
         enemyCtrl.allEnemyPre.Add(Unit<EnemySpider>("E_Spider", Stat(25, 6, 0, 3, 2, 1.2f, 4, 4), 0.8f));
         enemyCtrl.allEnemyPre.Add(Unit<EnemyBaguaTreeMonster>("E_BaguaTreeMonster", Stat(80, 10, 3, 1.5f, 2.5f, 2, 12, 12), 1.5f));

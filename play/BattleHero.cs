@@ -20,13 +20,18 @@ public static partial class Scenes
             return go;
         }
 
-        GameObject weapon = Prefab("weapon01");
-        weapon.AddComponent<WeaponTrail>().height = 1.2f;
-        GameObject revive = Prefab("effRevive");
+        // The weapons of data/equipStat; the trail's height is the reach.
+        static GameObject Weapon(string name, float reach)
+        {
+            GameObject go = Prefab(name);
+            go.AddComponent<MeshRenderer>();
+            go.AddComponent<WeaponTrail>().height = reach;
+            return go;
+        }
 
         CharCtrl charCtrl = new GameObject("CharCtrl").AddComponent<CharCtrl>();
-        charCtrl.weaponsPre = new[] { weapon };
-        charCtrl.effRevivePre = revive;
+        charCtrl.weaponsPre = new[] { Weapon("weapon01", 1.2f), Weapon("weapon02", 1.4f) };
+        charCtrl.effRevivePre = Prefab("effRevive");
 
         GameObject arrow = Prefab("Arrow");
         arrow.AddComponent<MeshRenderer>();

@@ -74,13 +74,13 @@ public static partial class Scenes
         ctrl.lackMPTowerSprPre.AddComponent<UISprite>().spriteName = "lackMP";
         ctrl.towerBasePre = Base(Prefab("TowerBase"));
 
-        // Four bases around the hero's start, in the way of enemies that come at the hero.
-        Vector3 start = level.charStartPos ? level.charStartPos.position : level.transform.position;
-        Vector3[] offsets = { new Vector3(-4, 0, 4), new Vector3(4, 0, 4), new Vector3(-4, 0, -4), new Vector3(4, 0, -4) };
+        // Four bases in front of the hero's start, where the enemies come at the hero.
+        Vector3 start = level.charStartPos.position;
+        Vector3[] offsets = { new Vector3(4, 0, 3), new Vector3(4, 0, -3), new Vector3(10, 0, 5), new Vector3(10, 0, -5) };
         for (int i = 0; i < offsets.Length; i++)
             Base(Child(level.gameObject, "TowerBase" + (i + 1), Vector3.zero)).transform.position = start + offsets[i];
 
-        // Prefabs: each tower class and projectile of the game is one key's.
+        // A prefab per key, with its tower class and projectile.
         ProParabolic shell = Proj<ProParabolic>("ProParabolic", 10, 2, 0.3f);
         shell.effectHitPre = Prefab("effMortarHit");
         P_T_FireDragon fire = Proj<P_T_FireDragon>("P_T_FireDragon", 0, 1, 1.2f);

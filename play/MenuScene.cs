@@ -51,7 +51,9 @@ public static partial class Scenes
         // Level select: the chapters, and the difficulty panel shown once a level is chosen.
         GameObject select = MenuObj(uiRoot, "LevelSelect");
         GameObject tips = MenuLabel(select, "Tips", "Choose a level").gameObject;
+        // Each level opens once the one before is won; the tutorial 1-0 and the first level 1-1 are open.
         menuCtrl.AllBigLevels = new BigLevel[6];
+        string before = "";
         for (int c = 1; c <= 6; c++)
         {
             BigLevel big = MenuObj(select, "Chapter" + c).AddComponent<BigLevel>();
@@ -61,6 +63,8 @@ public static partial class Scenes
                 int n = c == 1 ? i : i + 1;
                 BtnLevelSelect b = MenuButton(big.gameObject, "Level_" + c + "_" + n, null, null).AddComponent<BtnLevelSelect>();
                 b.levelName = b.name;
+                b.preLevelName = n <= 1 && c == 1 ? "" : before;
+                before = b.levelName;
                 b.objLock = MenuObj(b.gameObject, "Lock");
                 b.objLock.AddComponent<UISprite>().spriteName = "lock";
                 b.objNum = MenuLabel(b.gameObject, "Lab_" + c + "_" + n, c + "-" + n).gameObject;

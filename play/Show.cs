@@ -27,6 +27,8 @@ public static class Show
             Console.WriteLine("tower " + t.name + " HP " + t.baseStat.HP + " at " + V(t.transform.position));
         foreach (UILabel l in EngineHost.SceneObjects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<UILabel>()).Where(l => l && !string.IsNullOrEmpty(l.text)))
             Console.WriteLine("label " + l.name + ": " + l.text);
+        foreach (PropsSlot p in EngineHost.SceneObjects.Select(o => o.GetComponent<PropsSlot>()).Where(p => p && p.props))
+            Console.WriteLine("slot " + p.name + ": " + p.props.stat.strKey);
         Console.WriteLine("purse copper " + GM.copperCount + "  EXP " + GM.pointCount + "  gold " + GM.goldCount);
     }
 }

@@ -601,6 +601,7 @@ public class BattleCtrl : MonoBehaviour {
                     if (btnClickContinue)
                     {
                         btnClickContinue = false;
+                        textEffect.enabled = false;
                         GameObject.Destroy(textEffect);
                         labPrologue.text = txtPrologue[txtListIndex - 1];
                     }

@@ -29,6 +29,8 @@ public class AttributeVertigo : CharAttribute
 
 	public override void UnderAttack()
 	{
-		target.StaticStateEvent(lifeTime);
+		// A shot that has just killed leaves the dead unit dead.
+		if (target.state != CharState.Death)
+			target.StaticStateEvent(lifeTime);
 	}
 }

@@ -1,25 +1,21 @@
 using UnityEngine;
 
 /// <summary>
-/// A chapter and its level buttons, in play order.
+/// A chapter and its level buttons.
 /// </summary>
 public class BigLevel : MonoBehaviour
 {
     public BtnLevelSelect[] levels;
 
     /// <summary>
-    /// Opens each level whose previous one is won; before is the last level of the chapter before
-    /// (null for the first chapter, whose first level is always open). Returns this chapter's last
-    /// level.
+    /// Opens each level that needs no level before it or whose level before is won.
     /// </summary>
-    public string Init(string before)
+    public void Init()
     {
         foreach (BtnLevelSelect b in levels)
         {
-            b.SetOpen(before == null || GM.GetLevelDifficultyWon(before) >= 0);
-            before = b.levelName;
+            b.SetOpen(string.IsNullOrEmpty(b.preLevelName) || GM.GetLevelDifficultyWon(b.preLevelName) >= 0);
         }
-        return before;
     }
 
     public void KMDebug()

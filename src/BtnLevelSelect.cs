@@ -3,6 +3,10 @@ using UnityEngine;
 public class BtnLevelSelect : MonoBehaviour
 {
     public string levelName;
+    /// <summary>
+    /// The level to win before this one opens; empty for a level open from the start.
+    /// </summary>
+    public string preLevelName;
     public GameObject objLock;
     public GameObject objNum;
     protected bool isOpen;

@@ -4,11 +4,13 @@ using UnityEngine;
 /// Collects the loot and potions the hero walks over.
 /// </summary>
 public class LootEvent : MonoBehaviour {
-	void OnTriggerEnter(Collider other) {
-		if (((1 << other.gameObject.layer) & LayerMaskCtrl.collectForCharLM) == 0)
-			return;
-		CollectItem item = other.GetComponent<CollectItem>();
-		if (item != null)
-			item.CollectEvent(gameObject);
+	public float radius = 0.5f;
+
+	void Update() {
+		foreach (Collider c in Physics.OverlapSphere(transform.position, radius, LayerMaskCtrl.collectForCharLM)) {
+			CollectItem item = c.GetComponent<CollectItem>();
+			if (item != null)
+				item.CollectEvent(gameObject);
+		}
 	}
 }

@@ -15,8 +15,7 @@ public class MenuCtrl : MonoBehaviour
     }
 
     /// <summary>
-    /// Achievements are selected and loaded before any refresh, then listed; each chapter opens
-    /// its levels after the last level of the chapter before it.
+    /// Achievements are selected and loaded before any refresh, then listed.
     /// </summary>
     void Start()
     {
@@ -27,10 +26,9 @@ public class MenuCtrl : MonoBehaviour
         LocalAchieveCtrl.self.Init();
         EquipCtrl.self.Init();
         IAPController.instance.Init();
-        string before = null;
         foreach (BigLevel b in AllBigLevels)
         {
-            before = b.Init(before);
+            b.Init();
         }
         isInit = true;
     }

@@ -14,14 +14,15 @@ public class UIAchievement : MonoBehaviour
     protected AchievementParam param;
 
     /// <summary>
-    /// Rows are named by index so the table keeps their order; the claim button by index so each
-    /// can be told apart.
+    /// Rows are named by index so the table keeps their order; the claim button and claimed mark
+    /// by index so each can be told apart.
     /// </summary>
     public void Init(AchievementParam p)
     {
         param = p;
         name = "Ach" + p.index.ToString("00");
         btnGet.name = "BtnGet" + p.index;
+        objGot.name = "Got" + p.index;
         labName.text = p.name;
     }
 

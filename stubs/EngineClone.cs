@@ -80,6 +80,18 @@ namespace UnityEngine
             return copy;
         }
 
+        // A component the engine creates has its serialized lists and arrays empty, not null.
+        internal static void FillEmpty(Component c)
+        {
+            for (Type t = c.GetType(); t != null && t != typeof(Component); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(Declared))
+                    if ((f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsInitOnly && f.GetValue(c) == null && IsSerializable(f.FieldType))
+                    {
+                        if (f.FieldType.IsArray) f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+                        else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(f.FieldType));
+                    }
+        }
+
         // Components: public and [SerializeField] fields; plain [Serializable] data classes: all their fields.
         static void CopyFields(object src, object dst, Dictionary<Object, Object> map, bool allFields, int depth)
         {

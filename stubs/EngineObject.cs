@@ -144,6 +144,7 @@ namespace UnityEngine
                 foreach (Type req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
                     if (req != null && !req.IsAbstract && GetComponent(req) is null) AddComponent(req);
             var c = (Component)Activator.CreateInstance(componentType, true);
+            Cloner.FillEmpty(c);
             c.m_GameObject = this;
             m_Components.Add(c);
             if (!m_IsPrefab && !m_Destroyed && activeInHierarchy && c is MonoBehaviour mb) World.Activate(mb);

@@ -89,4 +89,38 @@ public class BattleTests
         Assert.Equal("Menu", Application.loadedLevelName);
         GM.difficulty = Difficulty.Easy;
     }
+
+    static Enemy[] FirstWave(Difficulty difficulty)
+    {
+        GM.difficulty = difficulty;
+        World.Load("Level_1_1");
+        StepUntil(() => GUICtrl.self.enemyAmount >= 2 && EnemyCtrl.self.enemys.Count(e => e) >= GUICtrl.self.enemyAmount);
+        GM.difficulty = Difficulty.Easy;
+        return EnemyCtrl.self.enemys.Where(e => e).ToArray();
+    }
+
+    [Fact]
+    public void HardStrengthensEachSpawnedEnemyFromAnUnchangedPrefab()
+    {
+        int easy = FirstWave(Difficulty.Easy)[0].stat.maxHP;
+        Enemy[] hard = FirstWave(Difficulty.Hard);
+        // Both queued enemies get the same boost (clones, counted too, are strengthened twice).
+        Assert.Equal(2, hard.Count(e => e.stat.maxHP == easy + easy / 5));
+        Assert.Equal(hard.Length, GUICtrl.self.enemyAmount);
+    }
+
+    [Fact]
+    public void SpikeTrapStrikesTheHeroWithTheLevelsTrapATKRaisedByItsQuality()
+    {
+        World.Load("Level_3_2"); // a High trap
+        EngineHost.Step();
+        GameCtrl.self.isBattle = false; // hero and enemies stand still
+        CharPlayer hero = GameCtrl.self.character;
+        SpikeTrap trap = Object.FindObjectOfType<SpikeTrap>();
+        hero.transform.position = trap.attackPoint.position;
+        EngineHost.Run(4);
+        int atk = GameCtrl.self.trapATK + GameCtrl.self.trapATK * 10 / 100;
+        Assert.True(GameCtrl.self.trapATK > 0);
+        Assert.Equal(hero.stat.maxHP - (atk - hero.stat.DEF), hero.stat.HP);
+    }
 }

@@ -20,10 +20,11 @@ public class HeroTests
     public void TapOnEnemyWalksToItAndHitsItUntilItDies()
     {
         Enemy enemy = StartLevelUntilEnemy();
-        float start = Vector3.Distance(Hero.transform.position, enemy.transform.position);
+        Vector3 start = Hero.transform.position;
         Commands.Tap(enemy.transform.position);
         EngineHost.Run(0.5f);
-        Assert.True(Vector3.Distance(Hero.transform.position, enemy.transform.position) < start);
+        Assert.Equal(CharState.Move, Hero.state);
+        Assert.True(Vector3.Distance(Hero.transform.position, start) > 1);
         for (int i = 0; i < 1500 && enemy && enemy.state != CharState.Death; i++)
             EngineHost.Step();
         Assert.True(!enemy || enemy.state == CharState.Death);
@@ -40,7 +41,6 @@ public class HeroTests
         Copper copper = LootCtrl.self.AddCopper(spot.transform, 7);
         int before = GUICtrl.self.copperCount;
         Commands.Tap(copper.transform.position);
-        EngineHost.Run(2);
         Assert.Equal(before + 7, GUICtrl.self.copperCount);
         Assert.False(copper);
     }
@@ -61,5 +61,20 @@ public class HeroTests
         Assert.Equal(stat.maxMP, stat.MP);
         EngineHost.Run(stat.MPCycleTime);
         Assert.Equal(stat.maxMP, stat.MP);
+    }
+
+    [Fact]
+    public void LeftAloneTheHeroDiesAndTheDeathPanelsReviveRestoresIt()
+    {
+        StartLevelUntilEnemy();
+        Hero.stat.HP = 1;
+        for (int i = 0; i < 5000 && Hero.state != CharState.Death; i++)
+            EngineHost.Step();
+        Assert.Equal(0.2f, Time.timeScale);
+        EngineHost.Run(1.1f);
+        Assert.Equal(1f, Time.timeScale);
+        Commands.Click(Commands.Find("BtnRevive"));
+        Assert.Equal(Hero.stat.maxHP, Hero.stat.HP);
+        Assert.Equal(CharState.Idle, Hero.state);
     }
 }
