@@ -11,19 +11,6 @@ public static partial class Scenes
 {
     static partial void AddEnemyParts(EnemyCtrl enemyCtrl, LootCtrl lootCtrl)
     {
-        static GameObject Prefab(string name)
-        {
-            GameObject go = new GameObject(name);
-            EngineHost.MakePrefab(go);
-            return go;
-        }
-        static GameObject Child(GameObject parent, string name, Vector3 localPos)
-        {
-            GameObject go = new GameObject(name);
-            go.transform.parent = parent.transform;
-            go.transform.localPosition = localPos;
-            return go;
-        }
         static Transform[] Points(GameObject parent, string name, params Vector3[] pos)
         {
             Transform[] t = new Transform[pos.Length];
@@ -32,14 +19,7 @@ public static partial class Scenes
             return t;
         }
         static P Proj<P>(string name, float speed, float radius, float destoryTime) where P : Projectile
-        {
-            P p = Prefab(name).AddComponent<P>();
-            p.selfType = LifeBodyType.Enemy;
-            p.speed = speed;
-            p.radius = radius;
-            p.destoryTime = destoryTime;
-            return p;
-        }
+            => ProjPrefab<P>(LifeBodyType.Enemy, name, speed, radius, destoryTime);
         // HP ATK DEF moveSpeed ATKRange ATKInterval copper EXP; the rest alike for all.
         static StatEnemy Stat(int HP, int ATK, int DEF, float speed, float range, float interval, int copper, int EXP)
         {

@@ -6,20 +6,6 @@ public static partial class Scenes
 {
     static partial void AddHeroParts(GameCtrl gameCtrl)
     {
-        static GameObject Prefab(string name)
-        {
-            GameObject go = new GameObject(name);
-            EngineHost.MakePrefab(go);
-            return go;
-        }
-        static GameObject Child(GameObject parent, string name, Vector3 localPos)
-        {
-            GameObject go = new GameObject(name);
-            go.transform.parent = parent.transform;
-            go.transform.localPosition = localPos;
-            return go;
-        }
-
         // The weapons of data/equipStat; the trail's height is the reach.
         static GameObject Weapon(string name, float reach)
         {

@@ -12,25 +12,6 @@ public static partial class Scenes
     static readonly Vector3[] spawnPoints =
         { new Vector3(32, 0, 12), new Vector3(32, 0, -12), new Vector3(32, 0, 0), new Vector3(20, 0, 18), new Vector3(20, 0, -18) };
 
-    static GameObject Obj(GameObject parent, string name, bool active = true)
-    {
-        GameObject go = new GameObject(name);
-        if (parent != null)
-        {
-            go.transform.parent = parent.transform;
-            go.layer = parent.layer;
-        }
-        go.SetActive(active);
-        return go;
-    }
-
-    static UILabel Label(GameObject parent, string name, string text = "")
-    {
-        UILabel l = Obj(parent, name).AddComponent<UILabel>();
-        l.text = text;
-        return l;
-    }
-
     static UIButtonTween Tween(GameObject parent, string name, GameObject target)
     {
         UIButtonTween t = Obj(parent, "Tween" + name).AddComponent<UIButtonTween>();
@@ -46,11 +27,56 @@ public static partial class Scenes
         return m.gameObject;
     }
 
-    static GameObject BlankPrefab(string name)
+    /// <summary>The ground under y = 0, on layer Ground.</summary>
+    static void AddGround(GameObject lv)
     {
-        GameObject go = new GameObject(name);
-        EngineHost.MakePrefab(go);
-        return go;
+        GameObject ground = Obj(lv, "Ground");
+        ground.layer = LayerMask.NameToLayer("Ground");
+        ground.transform.position = new Vector3(0, -0.5f, 0);
+        ground.AddComponent<BoxCollider>().size = new Vector3(80, 1, 50);
+        ground.AddComponent<Ground>();
+    }
+
+    /// <summary>What every battle scene holds after its level: EnemyCtrl, LootCtrl, EffectCtrl,
+    /// ProjectileCtrl, AttributeAssets with its effect holders, and the UI root with GUICtrl, the
+    /// purse and kill labels and the death panel. A level also gets GUICtrl's scene loader and the
+    /// tutorial panel (BattleTest has neither).</summary>
+    static (EnemyCtrl enemyCtrl, LootCtrl lootCtrl, GameObject ui, GUICtrl gui) AddBattleBase(bool level)
+    {
+        EnemyCtrl enemyCtrl = new GameObject("EnemyCtrl").AddComponent<EnemyCtrl>();
+        LootCtrl lootCtrl = new GameObject("LootCtrl").AddComponent<LootCtrl>();
+        new GameObject("EffectCtrl").AddComponent<EffectCtrl>();
+        new GameObject("ProjectileCtrl").AddComponent<ProjectileCtrl>();
+        GameObject assets = new GameObject("AttributeAssets");
+        assets.AddComponent<AttributeAssets>();
+        Obj(assets, "AssFire").AddComponent<AssFire>().fireAssetsPre = Prefab("effFire");
+        Obj(assets, "AssIce").AddComponent<AssIce>().iceAssetsPre = Prefab("effIce");
+        Obj(assets, "AssPoison").AddComponent<AssPoison>().poiAssetsPre = Prefab("effPoison");
+        Obj(assets, "AssQuicke").AddComponent<AssQuicke>().quiAssetsPre = Prefab("effQuicken");
+        Obj(assets, "AssVertigo").AddComponent<AssVertigo>().verAssetsPre = Prefab("effVertigo");
+        Obj(assets, "AssElectrical").AddComponent<AssElectrical>().eleAssetsPre = Prefab("effElectrical");
+        Obj(assets, "AssRecover").AddComponent<AssRecover>().recoverPrefab = Prefab("effRecover");
+        Obj(assets, "AssChaos").AddComponent<AssChaos>().chaosAssetsPre = Prefab("effChaos");
+
+        // The HUD: GUICtrl, the purse and kill labels, the panels.
+        GameObject ui = new GameObject("UI");
+        ui.layer = LayerMask.NameToLayer("GUI");
+        GameObject guiObj = Obj(ui, "GUICtrl");
+        GUICtrl gui = guiObj.AddComponent<GUICtrl>();
+        if (level)
+            gui.loadScene = guiObj.AddComponent<LoadScene>();
+        gui.labCopper = Label(ui, "LabCopper", "0");
+        gui.labEXP = Label(ui, "LabEXP", "0");
+        gui.labKills = Label(ui, "LabKills", "0/0");
+        if (level)
+        {
+            gui.tutorialPanel = Obj(ui, "PanelTutorial", false);
+            Label(gui.tutorialPanel, "LabTutorial", "Tap the ground to walk, tap an enemy to attack, drag a tower onto a base");
+        }
+        gui.deathPanel = Obj(ui, "PanelDeath", false);
+        Label(gui.deathPanel, "LabDeath", "You fell");
+        Button(gui.deathPanel, "BtnRevive", guiObj, "BtnRevive");
+        return (enemyCtrl, lootCtrl, ui, gui);
     }
 
     static partial void BuildLevelScene(string name)
@@ -81,11 +107,7 @@ public static partial class Scenes
             p.position = spawnPoints[i];
             level.enemyCreatePos.Add(p);
         }
-        GameObject ground = Obj(lv, "Ground");
-        ground.layer = LayerMask.NameToLayer("Ground");
-        ground.transform.position = new Vector3(0, -0.5f, 0);
-        ground.AddComponent<BoxCollider>().size = new Vector3(80, 1, 50);
-        ground.AddComponent<Ground>();
+        AddGround(lv);
         if (trap >= 0)
         {
             GameObject t = Obj(lv, "SpikeTrap");
@@ -96,35 +118,9 @@ public static partial class Scenes
             spike.attackPoint = Obj(t, "AttackPoint").transform;
         }
 
-        EnemyCtrl enemyCtrl = new GameObject("EnemyCtrl").AddComponent<EnemyCtrl>();
-        LootCtrl lootCtrl = new GameObject("LootCtrl").AddComponent<LootCtrl>();
-        new GameObject("EffectCtrl").AddComponent<EffectCtrl>();
-        new GameObject("ProjectileCtrl").AddComponent<ProjectileCtrl>();
-        GameObject assets = new GameObject("AttributeAssets");
-        assets.AddComponent<AttributeAssets>();
-        Obj(assets, "AssFire").AddComponent<AssFire>().fireAssetsPre = BlankPrefab("effFire");
-        Obj(assets, "AssIce").AddComponent<AssIce>().iceAssetsPre = BlankPrefab("effIce");
-        Obj(assets, "AssPoison").AddComponent<AssPoison>().poiAssetsPre = BlankPrefab("effPoison");
-        Obj(assets, "AssQuicke").AddComponent<AssQuicke>().quiAssetsPre = BlankPrefab("effQuicken");
-        Obj(assets, "AssVertigo").AddComponent<AssVertigo>().verAssetsPre = BlankPrefab("effVertigo");
-        Obj(assets, "AssElectrical").AddComponent<AssElectrical>().eleAssetsPre = BlankPrefab("effElectrical");
-        Obj(assets, "AssRecover").AddComponent<AssRecover>().recoverPrefab = BlankPrefab("effRecover");
-        Obj(assets, "AssChaos").AddComponent<AssChaos>().chaosAssetsPre = BlankPrefab("effChaos");
-
-        // The HUD and its panels.
-        GameObject ui = new GameObject("UI");
-        ui.layer = LayerMask.NameToLayer("GUI");
-        GameObject guiObj = Obj(ui, "GUICtrl");
-        GUICtrl gui = guiObj.AddComponent<GUICtrl>();
-        gui.loadScene = guiObj.AddComponent<LoadScene>();
-        gui.labCopper = Label(ui, "LabCopper", "0");
-        gui.labEXP = Label(ui, "LabEXP", "0");
-        gui.labKills = Label(ui, "LabKills", "0/0");
-        gui.tutorialPanel = Obj(ui, "PanelTutorial", false);
-        Label(gui.tutorialPanel, "LabTutorial", "Tap the ground to walk, tap an enemy to attack, drag a tower onto a base");
-        gui.deathPanel = Obj(ui, "PanelDeath", false);
-        Label(gui.deathPanel, "LabDeath", "You fell");
-        Button(gui.deathPanel, "BtnRevive", guiObj, "BtnRevive");
+        // The controllers, the effect holders, the HUD and its panels.
+        var (enemyCtrl, lootCtrl, ui, gui) = AddBattleBase(true);
+        GameObject guiObj = gui.gameObject;
         gui.gameEndPanel = Obj(ui, "PanelGameEnd", false);
         Label(gui.gameEndPanel, "LabGameEnd", "The End");
 

@@ -17,40 +17,12 @@ public static partial class Scenes
         _Level_Base level = lv.AddComponent<_Level_Base>();
         level.charStartPos = Obj(lv, "CharStartPos").transform;
         level.charStartPos.position = new Vector3(-12, 0, 0);
-        GameObject ground = Obj(lv, "Ground");
-        ground.layer = LayerMask.NameToLayer("Ground");
-        ground.transform.position = new Vector3(0, -0.5f, 0);
-        ground.AddComponent<BoxCollider>().size = new Vector3(80, 1, 50);
-        ground.AddComponent<Ground>();
+        AddGround(lv);
 
-        EnemyCtrl enemyCtrl = new GameObject("EnemyCtrl").AddComponent<EnemyCtrl>();
-        LootCtrl lootCtrl = new GameObject("LootCtrl").AddComponent<LootCtrl>();
-        new GameObject("EffectCtrl").AddComponent<EffectCtrl>();
-        new GameObject("ProjectileCtrl").AddComponent<ProjectileCtrl>();
-        GameObject assets = new GameObject("AttributeAssets");
-        assets.AddComponent<AttributeAssets>();
-        Obj(assets, "AssFire").AddComponent<AssFire>().fireAssetsPre = BlankPrefab("effFire");
-        Obj(assets, "AssIce").AddComponent<AssIce>().iceAssetsPre = BlankPrefab("effIce");
-        Obj(assets, "AssPoison").AddComponent<AssPoison>().poiAssetsPre = BlankPrefab("effPoison");
-        Obj(assets, "AssQuicke").AddComponent<AssQuicke>().quiAssetsPre = BlankPrefab("effQuicken");
-        Obj(assets, "AssVertigo").AddComponent<AssVertigo>().verAssetsPre = BlankPrefab("effVertigo");
-        Obj(assets, "AssElectrical").AddComponent<AssElectrical>().eleAssetsPre = BlankPrefab("effElectrical");
-        Obj(assets, "AssRecover").AddComponent<AssRecover>().recoverPrefab = BlankPrefab("effRecover");
-        Obj(assets, "AssChaos").AddComponent<AssChaos>().chaosAssetsPre = BlankPrefab("effChaos");
-
-        GameObject ui = new GameObject("UI");
-        ui.layer = LayerMask.NameToLayer("GUI");
-        GameObject guiObj = Obj(ui, "GUICtrl");
-        GUICtrl gui = guiObj.AddComponent<GUICtrl>();
-        gui.labCopper = Label(ui, "LabCopper", "0");
-        gui.labEXP = Label(ui, "LabEXP", "0");
-        gui.labKills = Label(ui, "LabKills", "0/0");
-        gui.deathPanel = Obj(ui, "PanelDeath", false);
-        Label(gui.deathPanel, "LabDeath", "You fell");
-        Button(gui.deathPanel, "BtnRevive", guiObj, "BtnRevive");
+        var (enemyCtrl, lootCtrl, ui, _) = AddBattleBase(false);
 
         // The prologue: clicked as a whole; the picture is a child, so its parent is the prologue.
-        GameObject prologue = BlankPrefab("Prologue");
+        GameObject prologue = Prefab("Prologue");
         prologue.layer = ui.layer;
         prologue.AddComponent<BoxCollider>().size = new Vector3(40, 1, 30);
         Label(prologue, "LabPrologue");

@@ -6,19 +6,6 @@ public static partial class Scenes
 {
     static partial void AddTowerParts(_Level_Base level, GameObject uiRoot)
     {
-        static GameObject Prefab(string name)
-        {
-            GameObject go = new GameObject(name);
-            EngineHost.MakePrefab(go);
-            return go;
-        }
-        static GameObject Child(GameObject parent, string name, Vector3 localPos)
-        {
-            GameObject go = new GameObject(name);
-            go.transform.parent = parent.transform;
-            go.transform.localPosition = localPos;
-            return go;
-        }
         static TowerBase Base(GameObject go)
         {
             go.layer = LayerMask.NameToLayer("TowerBase");
@@ -27,14 +14,7 @@ public static partial class Scenes
             return go.AddComponent<TowerBase>();
         }
         static P Proj<P>(string name, float speed, float radius, float destoryTime) where P : Projectile
-        {
-            P p = Prefab(name).AddComponent<P>();
-            p.selfType = LifeBodyType.Tower;
-            p.speed = speed;
-            p.radius = radius;
-            p.destoryTime = destoryTime;
-            return p;
-        }
+            => ProjPrefab<P>(LifeBodyType.Tower, name, speed, radius, destoryTime);
         static PotionFormWitchStaff PotionPre(string name, PotionType type)
         {
             GameObject go = Prefab(name);

@@ -87,6 +87,7 @@ public class Commands
         EngineHost.Step();
         UICamera.Press(go, false);
         EngineHost.Step();
+        EngineHost.Step();
     }
 
     public static void DragOnto(GameObject go, GameObject target)

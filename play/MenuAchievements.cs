@@ -6,29 +6,27 @@ public static partial class Scenes
 {
     static partial void AddAchievementParts(GameObject uiRoot)
     {
-        LocalAchieveCtrl ctrl = MenuObj(uiRoot, "Achievements").AddComponent<LocalAchieveCtrl>();
-        ctrl.tblAchievement = MenuObj(ctrl.gameObject, "TblAchievement").AddComponent<UITable>();
+        LocalAchieveCtrl ctrl = Obj(uiRoot, "Achievements").AddComponent<LocalAchieveCtrl>();
+        ctrl.tblAchievement = Obj(ctrl.gameObject, "TblAchievement").AddComponent<UITable>();
 
-        GameObject row = new GameObject("Ach");
-        EngineHost.MakePrefab(row);
+        GameObject row = Prefab("Ach");
         row.layer = uiRoot.layer;
         UIAchievement ach = row.AddComponent<UIAchievement>();
-        ach.labName = MenuLabel(row, "Name", "");
-        ach.labDesc = MenuLabel(row, "Desc", "");
-        ach.grdAward = MenuObj(row, "Awards").AddComponent<UIGrid>();
+        ach.labName = Label(row, "Name", "");
+        ach.labDesc = Label(row, "Desc", "");
+        ach.grdAward = Obj(row, "Awards").AddComponent<UIGrid>();
         ach.btnGet = MenuButton(row, "BtnGet", row, "BtnGet");
         ach.btnGet.AddComponent<UILabel>().text = "Claim";
-        ach.objGot = MenuLabel(row, "Got", "Claimed").gameObject;
+        ach.objGot = Label(row, "Got", "Claimed").gameObject;
         ctrl.achPre = ach;
 
         LabelInGroup Award(string name, string icon)
         {
-            GameObject go = new GameObject(name);
-            EngineHost.MakePrefab(go);
+            GameObject go = Prefab(name);
             go.layer = uiRoot.layer;
             LabelInGroup l = go.AddComponent<LabelInGroup>();
             l.label = go.AddComponent<UILabel>();
-            MenuObj(go, "Icon").AddComponent<UISprite>().spriteName = icon;
+            Obj(go, "Icon").AddComponent<UISprite>().spriteName = icon;
             return l;
         }
         ctrl.grpCopperPre = Award("AwardCopper", "copper");

@@ -5,58 +5,25 @@ using UnityEngine;
 // and shop parts.
 public static partial class Scenes
 {
-    static GameObject MenuObj(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        if (parent != null)
-        {
-            go.transform.parent = parent.transform;
-            go.layer = parent.layer;
-        }
-        return go;
-    }
-
-    static UILabel MenuLabel(GameObject parent, string name, string text)
-    {
-        UILabel l = MenuObj(parent, name).AddComponent<UILabel>();
-        l.text = text;
-        return l;
-    }
-
-    /// <summary>A UI button: a collider, and a message to target when functionName is given.</summary>
-    static GameObject MenuButton(GameObject parent, string name, GameObject target, string functionName)
-    {
-        GameObject go = MenuObj(parent, name);
-        go.AddComponent<BoxCollider>();
-        if (functionName != null)
-        {
-            UIButtonMessage m = go.AddComponent<UIButtonMessage>();
-            m.target = target;
-            m.functionName = functionName;
-        }
-        return go;
-    }
-
     static partial void BuildMenuScene()
     {
         GameObject uiRoot = new GameObject("UI Root");
         uiRoot.layer = LayerMask.NameToLayer("GUI");
         MenuCtrl menuCtrl = new GameObject("MenuCtrl").AddComponent<MenuCtrl>();
 
-        GameObject atlas = new GameObject("PropsAtlas");
-        EngineHost.MakePrefab(atlas);
+        GameObject atlas = Prefab("PropsAtlas");
         new GameObject("PropsCtrl").AddComponent<PropsCtrl>().propsAtlasPrefab = atlas.AddComponent<UIAtlas>();
         new GameObject("SoundCtrl").AddComponent<SoundCtrl>();
 
         // Level select: the chapters, and the difficulty panel shown once a level is chosen.
-        GameObject select = MenuObj(uiRoot, "LevelSelect");
-        GameObject tips = MenuLabel(select, "Tips", "Choose a level").gameObject;
+        GameObject select = Obj(uiRoot, "LevelSelect");
+        GameObject tips = Label(select, "Tips", "Choose a level").gameObject;
         // Each level opens once the one before is won; the tutorial 1-0 and the first level 1-1 are open.
         menuCtrl.AllBigLevels = new BigLevel[6];
         string before = "";
         for (int c = 1; c <= 6; c++)
         {
-            BigLevel big = MenuObj(select, "Chapter" + c).AddComponent<BigLevel>();
+            BigLevel big = Obj(select, "Chapter" + c).AddComponent<BigLevel>();
             big.levels = new BtnLevelSelect[c == 1 ? 6 : 5];
             for (int i = 0; i < big.levels.Length; i++)
             {
@@ -65,20 +32,20 @@ public static partial class Scenes
                 b.levelName = b.name;
                 b.preLevelName = n <= 1 && c == 1 ? "" : before;
                 before = b.levelName;
-                b.objLock = MenuObj(b.gameObject, "Lock");
+                b.objLock = Obj(b.gameObject, "Lock");
                 b.objLock.AddComponent<UISprite>().spriteName = "lock";
-                b.objNum = MenuLabel(b.gameObject, "Lab_" + c + "_" + n, c + "-" + n).gameObject;
+                b.objNum = Label(b.gameObject, "Lab_" + c + "_" + n, c + "-" + n).gameObject;
                 big.levels[i] = b;
             }
             menuCtrl.AllBigLevels[c - 1] = big;
         }
 
-        DifficultyCtrl difficultyCtrl = MenuObj(uiRoot, "DifficultyCtrl").AddComponent<DifficultyCtrl>();
+        DifficultyCtrl difficultyCtrl = Obj(uiRoot, "DifficultyCtrl").AddComponent<DifficultyCtrl>();
         difficultyCtrl.loadScene = difficultyCtrl.gameObject.AddComponent<LoadScene>();
-        GameObject panel = MenuObj(select, "PanelDifficulty");
+        GameObject panel = Obj(select, "PanelDifficulty");
         LevelSelectCtrl lsc = select.AddComponent<LevelSelectCtrl>();
         lsc.panelDifficulty = panel;
-        lsc.txtLevel = MenuLabel(panel, "TxtLevel", "");
+        lsc.txtLevel = Label(panel, "TxtLevel", "");
         lsc.tweenEvent = select.AddComponent<UIButtonTween>();
         lsc.tweenEvent.tweenTarget = panel;
         lsc.hideObjs = new[] { tips };
@@ -97,14 +64,14 @@ public static partial class Scenes
             }
             DifficultyLock dl = btn.AddComponent<DifficultyLock>();
             dl.difficulty = (Difficulty)d;
-            dl.objLock = MenuLabel(btn, "Lock" + names[d], "locked").gameObject;
+            dl.objLock = Label(btn, "Lock" + names[d], "locked").gameObject;
             lsc.lockLevels[d - 1] = dl;
         }
         MenuButton(panel, "BtnStart", difficultyCtrl.gameObject, "BtnStart").AddComponent<UILabel>().text = "Start";
         panel.SetActive(false);
 
         // Equipment: six slots, the sounds of putting gear on, and the hero panel.
-        EquipCtrl equipCtrl = MenuObj(uiRoot, "Equip").AddComponent<EquipCtrl>();
+        EquipCtrl equipCtrl = Obj(uiRoot, "Equip").AddComponent<EquipCtrl>();
         EquipSlot Slot(EquipType t)
         {
             EquipSlot s = MenuButton(equipCtrl.gameObject, "Slot" + t, null, null).AddComponent<EquipSlot>();
@@ -124,21 +91,20 @@ public static partial class Scenes
         equipCtrl.s_Boot_Equip = new AudioClip("s_Boot_Equip", 0.5f);
         equipCtrl.s_Ring_Equip = new AudioClip("s_Ring_Equip", 0.5f);
 
-        GameObject hero = MenuObj(uiRoot, "HeroPanel");
-        GameObject weapon = new GameObject("weapon01");
-        EngineHost.MakePrefab(weapon);
+        GameObject hero = Obj(uiRoot, "HeroPanel");
+        GameObject weapon = Prefab("weapon01");
         weapon.AddComponent<MeshRenderer>();
         MenuChar menuChar = hero.AddComponent<MenuChar>();
-        menuChar.labHP = MenuLabel(hero, "HP", "");
-        menuChar.labMP = MenuLabel(hero, "MP", "");
-        menuChar.labATK = MenuLabel(hero, "ATK", "");
-        menuChar.labDEF = MenuLabel(hero, "DEF", "");
-        menuChar.labHitRecover = MenuLabel(hero, "HitRecover", "");
-        menuChar.labForce = MenuLabel(hero, "Force", "");
-        menuChar.labMoveSpeed = MenuLabel(hero, "MoveSpeed", "");
-        menuChar.labMPRecover = MenuLabel(hero, "MPRecover", "");
+        menuChar.labHP = Label(hero, "HP", "");
+        menuChar.labMP = Label(hero, "MP", "");
+        menuChar.labATK = Label(hero, "ATK", "");
+        menuChar.labDEF = Label(hero, "DEF", "");
+        menuChar.labHitRecover = Label(hero, "HitRecover", "");
+        menuChar.labForce = Label(hero, "Force", "");
+        menuChar.labMoveSpeed = Label(hero, "MoveSpeed", "");
+        menuChar.labMPRecover = Label(hero, "MPRecover", "");
         menuChar.slotWeapon = equipCtrl.charWeapon;
-        menuChar.weaponPos = MenuObj(hero, "WeaponPos");
+        menuChar.weaponPos = Obj(hero, "WeaponPos");
         menuChar.weaponsPre = new[] { weapon };
 
         new GameObject("DEVTEST").AddComponent<DEVTEST>();

@@ -9,12 +9,11 @@ public static partial class Scenes
         GameObject iap = IAPController.instance.gameObject;
 
         // The message box prefab: OK (yes) or No answer the box, which then closes.
-        GameObject box = new GameObject("MessageBox");
-        EngineHost.MakePrefab(box);
+        GameObject box = Prefab("MessageBox");
         box.layer = uiRoot.layer;
         KMUIMessageBox msgBox = box.AddComponent<KMUIMessageBox>();
-        msgBox.lblTitle = MenuLabel(box, "LabelTitle", "");
-        msgBox.lblBody = MenuLabel(box, "LabelBody", "");
+        msgBox.lblTitle = Label(box, "LabelTitle", "");
+        msgBox.lblBody = Label(box, "LabelBody", "");
         msgBox.btnOK = MenuButton(box, "BtnOK", box, "OnBtnYes");
         msgBox.btnNo = MenuButton(box, "BtnNo", box, "OnBtnNo");
         foreach (GameObject b in new[] { msgBox.btnOK, msgBox.btnNo })
@@ -25,7 +24,7 @@ public static partial class Scenes
 
         // The shop panel, opened by BtnShop: an IAPItemButton per item, the gold exchanges,
         // remove ads, restore, and the free video offer.
-        GameObject shop = MenuObj(uiRoot, "PanelIAP");
+        GameObject shop = Obj(uiRoot, "PanelIAP");
         MenuButton(uiRoot, "BtnShop", iap, "ShowIAPMainPanel");
         foreach (IAPItemEnum item in System.Enum.GetValues(typeof(IAPItemEnum)))
             MenuButton(shop, item.ToString(), null, null).AddComponent<IAPItemButton>().iapItem = item;
@@ -36,18 +35,18 @@ public static partial class Scenes
         menuCtrl.iapPanelMain = shop;
 
         // The purchase dialog: buying, success, failed; its close button cancels.
-        GameObject dialog = MenuObj(uiRoot, "PanelIAPDialog");
+        GameObject dialog = Obj(uiRoot, "PanelIAPDialog");
         menuCtrl.iapPanelDialog = dialog;
         menuCtrl.iapDialogContents = new[] {
-            MenuLabel(dialog, "IAPBuying", "Purchasing...").gameObject,
-            MenuLabel(dialog, "IAPSuccess", "Purchase complete. Thank you!").gameObject,
-            MenuLabel(dialog, "IAPFailed", "Purchase failed.").gameObject };
+            Label(dialog, "IAPBuying", "Purchasing...").gameObject,
+            Label(dialog, "IAPSuccess", "Purchase complete. Thank you!").gameObject,
+            Label(dialog, "IAPFailed", "Purchase failed.").gameObject };
         MenuButton(dialog, "BtnIAPClose", iap, "PurchaseCancled");
 
         // The video offer (BtnFreeVideo opens it) with the watch button, and the reward dialog.
-        GameObject succ = MenuObj(uiRoot, "DialogWatchVideoSucc");
-        succ.AddComponent<UIDialogWatchVideoSucc>().lblMsg = MenuLabel(succ, "LabelVideoMsg", "");
-        GameObject video = MenuObj(uiRoot, "PanelWatchVideo");
+        GameObject succ = Obj(uiRoot, "DialogWatchVideoSucc");
+        succ.AddComponent<UIDialogWatchVideoSucc>().lblMsg = Label(succ, "LabelVideoMsg", "");
+        GameObject video = Obj(uiRoot, "PanelWatchVideo");
         MenuButton(shop, "BtnFreeVideo", null, null).AddComponent<UIButtonTween>().tweenTarget = video;
         foreach (GameObject go in new[] { shop, dialog, succ, video })
             go.SetActive(false);
@@ -55,8 +54,8 @@ public static partial class Scenes
         UIBtnWatchVideo watch = btn.AddComponent<UIBtnWatchVideo>();
         watch.dialogObj = video;
         watch.dialogSuccObj = succ;
-        watch.lblTimeCountDown = MenuLabel(btn, "LabelCountDown", "");
-        watch.spriteBtnBg = MenuObj(btn, "VideoBg").AddComponent<UISlicedSprite>();
-        watch.spriteBtnLock = MenuObj(btn, "VideoLock").AddComponent<UISprite>();
+        watch.lblTimeCountDown = Label(btn, "LabelCountDown", "");
+        watch.spriteBtnBg = Obj(btn, "VideoBg").AddComponent<UISlicedSprite>();
+        watch.spriteBtnLock = Obj(btn, "VideoLock").AddComponent<UISprite>();
     }
 }

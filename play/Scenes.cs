@@ -71,4 +71,68 @@ public static partial class Scenes
         cam.orthographicSize = 20;
         return cam;
     }
+
+    // Helpers the scene builders share.
+
+    /// <summary>An empty prefab root, taken out of the scene before any component is added.</summary>
+    static GameObject Prefab(string name)
+    {
+        GameObject go = new GameObject(name);
+        EngineHost.MakePrefab(go);
+        return go;
+    }
+
+    /// <summary>A child at localPos, on its own (default) layer.</summary>
+    static GameObject Child(GameObject parent, string name, Vector3 localPos)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        go.transform.localPosition = localPos;
+        return go;
+    }
+
+    /// <summary>A child on its parent's layer (a root when parent is null), active or not.</summary>
+    static GameObject Obj(GameObject parent, string name, bool active = true)
+    {
+        GameObject go = new GameObject(name);
+        if (parent != null)
+        {
+            go.transform.parent = parent.transform;
+            go.layer = parent.layer;
+        }
+        go.SetActive(active);
+        return go;
+    }
+
+    static UILabel Label(GameObject parent, string name, string text = "")
+    {
+        UILabel l = Obj(parent, name).AddComponent<UILabel>();
+        l.text = text;
+        return l;
+    }
+
+    /// <summary>A menu button: a collider, and a message to target when functionName is given.</summary>
+    static GameObject MenuButton(GameObject parent, string name, GameObject target, string functionName)
+    {
+        GameObject go = Obj(parent, name);
+        go.AddComponent<BoxCollider>();
+        if (functionName != null)
+        {
+            UIButtonMessage m = go.AddComponent<UIButtonMessage>();
+            m.target = target;
+            m.functionName = functionName;
+        }
+        return go;
+    }
+
+    /// <summary>A projectile prefab of the given side.</summary>
+    static P ProjPrefab<P>(LifeBodyType side, string name, float speed, float radius, float destoryTime) where P : Projectile
+    {
+        P p = Prefab(name).AddComponent<P>();
+        p.selfType = side;
+        p.speed = speed;
+        p.radius = radius;
+        p.destoryTime = destoryTime;
+        return p;
+    }
 }

@@ -25,6 +25,8 @@ public static class Show
         }
         foreach (Tower t in EngineHost.SceneObjects.Select(o => o.GetComponent<Tower>()).Where(t => t && t.enabled))
             Console.WriteLine("tower " + t.name + " HP " + t.baseStat.HP + " at " + V(t.transform.position));
+        foreach (CollectItem c in EngineHost.SceneObjects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<CollectItem>()).Where(c => c))
+            Console.WriteLine("loot " + c.GetType().Name + " at " + V(c.transform.position));
         foreach (UILabel l in EngineHost.SceneObjects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<UILabel>()).Where(l => l && !string.IsNullOrEmpty(l.text)))
             Console.WriteLine("label " + l.name + ": " + l.text);
         foreach (PropsSlot p in EngineHost.SceneObjects.Select(o => o.GetComponent<PropsSlot>()).Where(p => p && p.props))

@@ -29,8 +29,8 @@ public class TowerCtrl : MonoBehaviour
 
 	void Update()
 	{
-		// The press of the dragged icon has been released.
-		if(current == null || UICamera.pressedObject != null)
+		// The press of the dragged icon has been released once its preview (target) is gone.
+		if(current == null || current.target != null)
 			return;
 		RaycastHit hit;
 		if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, 100, LayerMaskCtrl.TBaseLM))

@@ -140,14 +140,11 @@ public class UICamera : MonoBehaviour
 {
     static GameObject mPressed;
 
-    // The UI object the host holds pressed (null when none).
-    public static GameObject pressedObject { get { return mPressed != null ? mPressed : null; } }
-
     // A UI object is under the touch while the host presses or drags one; a world tap is no UI hit.
     public static bool Raycast(Vector3 inPos, ref RaycastHit hit) { return mPressed != null; }
 
-    // Host API. Like NGUI's raycast, an object is reached only if active in hierarchy, with no collider or an enabled one.
-    public static bool IsReachable(GameObject go)
+    // Like NGUI's raycast, an object is reached only if active in hierarchy, with no collider or an enabled one.
+    static bool IsReachable(GameObject go)
     {
         if (go == null || !go.activeInHierarchy) return false;
         Collider c = go.GetComponent<Collider>();
