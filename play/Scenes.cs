@@ -19,6 +19,7 @@ public static partial class Scenes
         EngineHost.SceneBuilder = Build;
         GameObject root = new GameObject("KMDontDestroy");
         root.AddComponent<KMDontDestroy>();
+        root.AddComponent<KMEncrypt>();
         // A level named on the command line stands for the menu's start button.
         if (scene != "Menu")
             GM.currentSceneName = scene;

@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace GoogleMobileAds.Api
 {
-    public enum AdPosition { Top, Bottom }
+    public enum AdPosition { Bottom }
 
     public class AdSize
     {
@@ -18,9 +18,9 @@ namespace AppAdvisory.Ads
 {
     using GoogleMobileAds.Api;
 
-    public enum BannerNetwork { Admob, NULL }
-    public enum InterstitialNetwork { Admob, Chartboost, NULL }
-    public enum VideoNetwork { NULL, Admob }
+    public enum BannerNetwork { Admob }
+    public enum InterstitialNetwork { Admob, Chartboost }
+    public enum VideoNetwork { NULL }
 
     [Serializable]
     public class ADIDS

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+    public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
 
     [Serializable]
     internal class EngineClip
@@ -15,26 +15,18 @@ namespace UnityEngine
 
     public sealed class AnimationState
     {
-        internal AnimationState(string name, float length, WrapMode wrapMode)
+        internal AnimationState(float length, WrapMode wrapMode)
         {
-            this.name = name;
             this.length = length;
             this.wrapMode = wrapMode;
         }
 
-        public string name { get; }
         public float length { get; }
         public float speed { get; set; } = 1f;
         public WrapMode wrapMode { get; set; }
         public int layer { get; set; }
         public float time { get; set; }
         public bool enabled { get; set; }
-
-        public float normalizedTime
-        {
-            get => length > 0f ? time / length : 0f;
-            set => time = value * length;
-        }
     }
 
     public class Animation : Behaviour
@@ -50,7 +42,7 @@ namespace UnityEngine
                 if (m_States == null)
                 {
                     m_States = new Dictionary<string, AnimationState>();
-                    foreach (EngineClip c in m_Clips) m_States[c.name] = new AnimationState(c.name, c.length, m_WrapMode);
+                    foreach (EngineClip c in m_Clips) m_States[c.name] = new AnimationState(c.length, m_WrapMode);
                 }
                 return m_States;
             }
@@ -61,7 +53,7 @@ namespace UnityEngine
         {
             m_Clips.RemoveAll(c => c.name == name);
             m_Clips.Add(new EngineClip { name = name, length = length });
-            States[name] = new AnimationState(name, length, m_WrapMode);
+            States[name] = new AnimationState(length, m_WrapMode);
         }
 
         /// <summary>The default for the clips; setting it sets every clip's wrap mode.</summary>
@@ -77,18 +69,7 @@ namespace UnityEngine
 
         public AnimationState this[string name] => States.TryGetValue(name, out AnimationState s) ? s : null;
 
-        public bool isPlaying
-        {
-            get
-            {
-                foreach (AnimationState s in States.Values) if (s.enabled) return true;
-                return false;
-            }
-        }
-
         public bool IsPlaying(string name) => this[name]?.enabled ?? false;
-
-        public bool Play() => m_Clips.Count > 0 && Play(m_Clips[0].name);
 
         /// <summary>Plays the clip (without rewinding it if it is already playing) and stops the others of its layer.</summary>
         public bool Play(string animation)
@@ -110,12 +91,6 @@ namespace UnityEngine
         public void Stop()
         {
             foreach (AnimationState s in States.Values) Rewind(s);
-        }
-
-        public void Stop(string name)
-        {
-            AnimationState s = this[name];
-            if (s != null) Rewind(s);
         }
 
         static void Rewind(AnimationState s)

@@ -10,10 +10,8 @@ namespace UnityEngine
     {
         public static float time => (float)World.s_Time;
         public static float deltaTime => World.s_DeltaTime;
-        public static float unscaledDeltaTime => World.s_UnscaledDeltaTime;
         public static float fixedDeltaTime => EngineHost.FrameTime;
         public static int frameCount => World.s_FrameCount;
-        public static float realtimeSinceStartup => (float)World.s_RealTime;
 
         public static float timeScale
         {
@@ -30,30 +28,20 @@ namespace UnityEngine
 
     public enum RuntimePlatform
     {
-        OSXEditor = 0, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, WP8Player = 20,
-    }
-
-    public enum SystemLanguage
-    {
-        Chinese = 6, English = 10, French = 14, German = 15, Japanese = 22, Korean = 23,
-        Russian = 30, Spanish = 34, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42,
+        OSXEditor = 0, IPhonePlayer = 8, Android = 11, WP8Player = 20,
     }
 
     public static class Application
     {
         internal static string s_LoadedLevelName = "";
 
-        public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
-        public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
-        public static bool isEditor => false;
+        public static RuntimePlatform platform => RuntimePlatform.Android;
         public static string loadedLevelName => s_LoadedLevelName;
 
         /// <summary>At the end of the frame: every object but the DontDestroyOnLoad ones goes, and the host builds the level.</summary>
         public static void LoadLevel(string name) => World.s_PendingLoad = name;
 
         public static void OpenURL(string url) => Debug.Log("OpenURL: " + url);
-
-        public static void Quit() { }
     }
 
     public static class Debug
@@ -63,7 +51,6 @@ namespace UnityEngine
         public static void Log(object message) => Console.WriteLine(Text(message));
         public static void Log(object message, Object context) => Console.WriteLine(Text(message));
         public static void LogWarning(object message) => Console.WriteLine("Warning: " + Text(message));
-        public static void LogWarning(object message, Object context) => Console.WriteLine("Warning: " + Text(message));
         public static void LogError(object message) => Console.WriteLine("Error: " + Text(message));
         public static void LogError(object message, Object context) => Console.WriteLine("Error: " + Text(message));
     }
@@ -74,7 +61,6 @@ namespace UnityEngine
         sealed class Store
         {
             public Dictionary<string, int> ints { get; set; } = new Dictionary<string, int>();
-            public Dictionary<string, float> floats { get; set; } = new Dictionary<string, float>();
             public Dictionary<string, string> strings { get; set; } = new Dictionary<string, string>();
         }
 
@@ -113,7 +99,6 @@ namespace UnityEngine
                     Debug.LogWarning("PlayerPrefs: cannot read " + FilePath + ": " + e.Message);
                 }
                 s_Store.ints ??= new Dictionary<string, int>();
-                s_Store.floats ??= new Dictionary<string, float>();
                 s_Store.strings ??= new Dictionary<string, string>();
                 return s_Store;
             }
@@ -122,29 +107,16 @@ namespace UnityEngine
         static void Remove(string key)
         {
             Data.ints.Remove(key);
-            Data.floats.Remove(key);
             Data.strings.Remove(key);
         }
 
         public static int GetInt(string key) => GetInt(key, 0);
         public static int GetInt(string key, int defaultValue) => Data.ints.TryGetValue(key, out int v) ? v : defaultValue;
-        public static float GetFloat(string key) => GetFloat(key, 0f);
-        public static float GetFloat(string key, float defaultValue) => Data.floats.TryGetValue(key, out float v) ? v : defaultValue;
         public static string GetString(string key) => GetString(key, "");
         public static string GetString(string key, string defaultValue) => Data.strings.TryGetValue(key, out string v) ? v : defaultValue;
 
         public static void SetInt(string key, int value) { Remove(key); Data.ints[key] = value; Save(); }
-        public static void SetFloat(string key, float value) { Remove(key); Data.floats[key] = value; Save(); }
         public static void SetString(string key, string value) { Remove(key); Data.strings[key] = value ?? ""; Save(); }
-
-        public static bool HasKey(string key) => Data.ints.ContainsKey(key) || Data.floats.ContainsKey(key) || Data.strings.ContainsKey(key);
-        public static void DeleteKey(string key) { Remove(key); Save(); }
-
-        public static void DeleteAll()
-        {
-            s_Store = new Store();
-            Save();
-        }
 
         public static void Save()
         {
@@ -159,7 +131,7 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
 
-        public static string Root { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
+        public static string Root { get; } = Path.Combine(AppContext.BaseDirectory, "Resources");
 
         public static Object Load(string path)
         {
@@ -178,8 +150,6 @@ namespace UnityEngine
             s_Loaded[full] = o;
             return o;
         }
-
-        public static T Load<T>(string path) where T : Object => Load(path) as T;
 
         internal static void Clear() => s_Loaded.Clear();
     }

@@ -17,20 +17,16 @@ namespace UnityEngine
         public float length => m_Length;
     }
 
-    /// <summary>Playing lasts the clip's length in real (unscaled) time, or until Stop when looping.</summary>
+    /// <summary>Playing lasts the clip's length in real (unscaled) time.</summary>
     public class AudioSource : Behaviour
     {
         [SerializeField] AudioClip m_Clip;
-        [SerializeField] float m_Volume = 1f;
-        [SerializeField] bool m_Loop;
         bool m_Playing;
         double m_Until;
 
         public AudioClip clip { get => m_Clip; set => m_Clip = value; }
-        public float volume { get => m_Volume; set => m_Volume = Mathf.Clamp01(value); }
-        public bool loop { get => m_Loop; set => m_Loop = value; }
 
-        public bool isPlaying => m_Playing && (m_Loop || World.s_RealTime < m_Until);
+        public bool isPlaying => m_Playing && World.s_RealTime < m_Until;
 
         bool CanPlay => enabled && !gameObject.m_IsPrefab && gameObject.activeInHierarchy;
 
@@ -49,7 +45,5 @@ namespace UnityEngine
             m_Until = Math.Max(isPlaying ? m_Until : 0, World.s_RealTime + clip.length);
             m_Playing = true;
         }
-
-        public void Stop() { m_Playing = false; }
     }
 }

@@ -13,7 +13,7 @@ namespace UnityEngine
         const BindingFlags Declared = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         const int MaxDepth = 10;
 
-        internal static Object Instantiate(Object original, bool place, Vector3 position, Quaternion rotation)
+        internal static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             if (original is null || original.m_Destroyed)
                 throw new ArgumentException("The Object you want to instantiate is null.");
@@ -27,8 +27,8 @@ namespace UnityEngine
             foreach (var (src, dst) in pairs) CopyFields(src, dst, map, false, 0);
 
             Transform rt = root.m_Transform;
-            rt.localPosition = place ? position : srcRoot.m_Transform.position;
-            rt.localRotation = place ? rotation : srcRoot.m_Transform.rotation;
+            rt.localPosition = position;
+            rt.localRotation = rotation;
 
             var all = World.Subtree(root);
             foreach (GameObject go in all) World.s_Scene.Add(go);

@@ -8,7 +8,7 @@ namespace UnityEngine
     public static class EngineHost
     {
         /// <summary>Length of one frame in unscaled seconds.</summary>
-        public static float FrameTime { get; set; } = 0.02f;
+        public static float FrameTime { get; } = 0.02f;
 
         /// <summary>Builds the named scene's objects; called by Application.LoadLevel and LoadScene.</summary>
         public static Action<string> SceneBuilder { get; set; }
@@ -19,7 +19,6 @@ namespace UnityEngine
         {
             float dt = FrameTime * World.s_TimeScale;
             World.s_RealTime += FrameTime;
-            World.s_UnscaledDeltaTime = FrameTime;
             World.s_DeltaTime = dt;
             World.s_Time += dt;
             World.s_FrameCount++;
@@ -58,13 +57,11 @@ namespace UnityEngine
         }
 
         /// <summary>An empty world: every object gone (no script is told), no invokes, coroutines or pending work,
-        /// time and frame count 0, timeScale 1, no level name, no touches, Android/English again.</summary>
+        /// time and frame count 0, timeScale 1, no level name, no touches.</summary>
         public static void Reset()
         {
             World.Reset();
             Application.s_LoadedLevelName = "";
-            Application.platform = RuntimePlatform.Android;
-            Application.systemLanguage = SystemLanguage.English;
             Input.touchCount = 0;
             Input.mousePosition = Vector3.zero;
             Resources.Clear();

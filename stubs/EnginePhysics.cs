@@ -49,9 +49,8 @@ namespace UnityEngine
         }
 
         // Distance along the ray to where it enters the shape; -1 when it misses or starts inside.
-        public float Raycast(Ray ray, out Vector3 normal)
+        public float Raycast(Ray ray)
         {
-            normal = Vector3.up;
             Vector3 o = ray.origin, d = ray.direction;
             if (box)
             {
@@ -72,8 +71,6 @@ namespace UnityEngine
                     if (t2 < tmax) tmax = t2;
                 }
                 if (tmin > tmax || tmin < 0f || axis < 0) return -1f;
-                float sign = (axis == 0 ? d.x : axis == 1 ? d.y : d.z) > 0f ? -1f : 1f;
-                normal = axis == 0 ? new Vector3(sign, 0, 0) : axis == 1 ? new Vector3(0, sign, 0) : new Vector3(0, 0, sign);
                 return tmin;
             }
             // Starting inside: no hit.
@@ -91,12 +88,7 @@ namespace UnityEngine
                 {
                     float t = (-b - (float)Math.Sqrt(disc)) / a;
                     float y = o.y + t * d.y;
-                    if (t >= 0f && y >= lo && y <= hi)
-                    {
-                        best = t;
-                        Vector3 p = o + d * t;
-                        normal = new Vector3(p.x - c.x, 0f, p.z - c.z).normalized;
-                    }
+                    if (t >= 0f && y >= lo && y <= hi) best = t;
                 }
             }
             // end spheres
@@ -106,11 +98,7 @@ namespace UnityEngine
                 float b = Vector3.Dot(p0, d), cc = p0.sqrMagnitude - r * r, disc = b * b - cc;
                 if (disc < 0f) continue;
                 float t = -b - (float)Math.Sqrt(disc);
-                if (t >= 0f && (best < 0f || t < best))
-                {
-                    best = t;
-                    normal = (o + d * t - sc).normalized;
-                }
+                if (t >= 0f && (best < 0f || t < best)) best = t;
             }
             return best;
         }
@@ -160,32 +148,28 @@ namespace UnityEngine
 
     public class SphereCollider : Collider
     {
-        [SerializeField] Vector3 m_Center;
         [SerializeField] float m_Radius = 0.5f;
 
-        public Vector3 center { get => m_Center; set => m_Center = value; }
         public float radius { get => m_Radius; set => m_Radius = value; }
 
         internal override Shape GetShape()
         {
             Vector3 s = transform.LossyScale;
-            return Shape.Segment(transform.LocalToWorld(m_Center), 0f, m_Radius * MaxAbs(MaxAbs(s.x, s.y), s.z));
+            return Shape.Segment(transform.position, 0f, m_Radius * MaxAbs(MaxAbs(s.x, s.y), s.z));
         }
     }
 
     public class BoxCollider : Collider
     {
-        [SerializeField] Vector3 m_Center;
         [SerializeField] Vector3 m_Size = Vector3.one;
 
-        public Vector3 center { get => m_Center; set => m_Center = value; }
         public Vector3 size { get => m_Size; set => m_Size = value; }
 
         internal override Shape GetShape()
         {
             Vector3 s = transform.LossyScale;
             var half = new Vector3(Math.Abs(m_Size.x * s.x), Math.Abs(m_Size.y * s.y), Math.Abs(m_Size.z * s.z)) * 0.5f;
-            return Shape.Box(transform.LocalToWorld(m_Center), half);
+            return Shape.Box(transform.position, half);
         }
     }
 
@@ -203,13 +187,12 @@ namespace UnityEngine
     }
 
     [Flags]
-    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+    public enum CollisionFlags { None = 0, Sides = 1, Below = 4 }
 
     public class ControllerColliderHit
     {
         internal ControllerColliderHit() { }
         public Collider collider { get; internal set; }
-        public Vector3 point { get; internal set; }
         public Vector3 moveDirection { get; internal set; }
     }
 
@@ -222,8 +205,6 @@ namespace UnityEngine
         bool m_Grounded;
 
         public Vector3 center { get => m_Center; set => m_Center = value; }
-        public float radius { get => m_Radius; set => m_Radius = value; }
-        public float height { get => m_Height; set => m_Height = value; }
         public bool isGrounded => m_Grounded;
 
         internal override Shape GetShape() => CapsuleShape(m_Center, m_Radius, m_Height);
@@ -249,7 +230,7 @@ namespace UnityEngine
                 if (ReferenceEquals(other, this) || other.isTrigger || PhysicsWorld.Related(this, other)) continue;
                 if (other.attachedRigidbody is null || !Shape.Overlap(me, other.GetShape())) continue;
                 flags |= CollisionFlags.Sides;
-                var hit = new ControllerColliderHit { collider = other, moveDirection = dir, point = other.ClosestPointOnBounds(me.c) };
+                var hit = new ControllerColliderHit { collider = other, moveDirection = dir };
                 foreach (Component c in go.m_Components.ToArray())
                     if (c is MonoBehaviour mb && !mb.m_Destroyed) Messages.Call(mb, "OnControllerColliderHit", hit);
             }
@@ -286,18 +267,13 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
-        public float distance { get; set; }
         public Collider collider { get; internal set; }
         public Transform transform => collider is null ? null : collider.transform;
     }
 
     public static class Physics
     {
-        public const int DefaultRaycastLayers = ~(1 << 2);
-        public const int AllLayers = -1;
-
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers)
+        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask)
         {
             Shape probe = Shape.Segment(position, 0f, radius);
             var hits = new List<Collider>();
@@ -306,17 +282,16 @@ namespace UnityEngine
             return hits.ToArray();
         }
 
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity,
-            int layerMask = DefaultRaycastLayers)
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
         {
             hitInfo = default;
             float best = float.PositiveInfinity;
             foreach (Collider c in PhysicsWorld.Colliders(layerMask))
             {
-                float t = c.GetShape().Raycast(ray, out Vector3 n);
+                float t = c.GetShape().Raycast(ray);
                 if (t < 0f || t > maxDistance || t >= best) continue;
                 best = t;
-                hitInfo = new RaycastHit { point = ray.GetPoint(t), normal = n, distance = t, collider = c };
+                hitInfo = new RaycastHit { point = ray.GetPoint(t), collider = c };
             }
             return !(hitInfo.collider is null);
         }
@@ -435,16 +410,7 @@ namespace UnityEngine
             s_Names[12] = "Enemy"; s_Names[13] = "GUI"; s_Names[14] = "Potion"; s_Names[16] = "Ground";
         }
 
-        int m_Mask;
-
-        public int value { get => m_Mask; set => m_Mask = value; }
-
-        public static implicit operator int(LayerMask mask) => mask.m_Mask;
-        public static implicit operator LayerMask(int intVal) => new LayerMask { m_Mask = intVal };
-
         public static int NameToLayer(string layerName) => Array.IndexOf(s_Names, layerName);
-
-        public static string LayerToName(int layer) => layer >= 0 && layer < 32 ? s_Names[layer] ?? "" : "";
     }
 
     /// <summary>Walks straight toward its destination on the ground plane (keeping its height) and stops within stoppingDistance.</summary>
@@ -452,15 +418,11 @@ namespace UnityEngine
     {
         [SerializeField] float m_Speed = 3.5f;
         [SerializeField] float m_StoppingDistance;
-        [SerializeField] float m_AngularSpeed = 120f;
-        [SerializeField] float m_Acceleration = 8f;
-        Vector3 m_Destination, m_Velocity;
+        Vector3 m_Destination;
         bool m_HasDestination, m_Stopped;
 
         public float speed { get => m_Speed; set => m_Speed = value; }
         public float stoppingDistance { get => m_StoppingDistance; set => m_StoppingDistance = value; }
-        public float angularSpeed { get => m_AngularSpeed; set => m_AngularSpeed = value; }
-        public float acceleration { get => m_Acceleration; set => m_Acceleration = value; }
 
         public Vector3 destination
         {
@@ -479,15 +441,11 @@ namespace UnityEngine
             }
         }
 
-        public bool isStopped { get => m_Stopped; set => m_Stopped = value; }
-        public Vector3 velocity => m_Velocity;
-
-        public void Stop() { m_Stopped = true; m_Velocity = Vector3.zero; }
+        public void Stop() { m_Stopped = true; }
         public void Resume() { m_Stopped = false; }
 
         internal override void EngineTick(float dt)
         {
-            m_Velocity = Vector3.zero;
             if (!m_HasDestination || m_Stopped || dt <= 0f) return;
             Transform t = transform;
             Vector3 d = m_Destination - t.position;
@@ -497,7 +455,6 @@ namespace UnityEngine
             Vector3 dir = d / dist;
             t.position += dir * Math.Min(m_Speed * dt, dist);
             t.rotation = Quaternion.LookRotation(dir);
-            m_Velocity = dir * m_Speed;
         }
     }
 }

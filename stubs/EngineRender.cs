@@ -35,7 +35,7 @@ namespace UnityEngine
             m_Floats = new Dictionary<string, float>(source.m_Floats);
         }
 
-        public Shader shader { get => m_Shader; set => m_Shader = value; }
+        public Shader shader => m_Shader;
 
         public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
 
@@ -57,17 +57,8 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        [SerializeField] bool m_Enabled = true;
         [SerializeField] Material m_Material;
         bool m_OwnsMaterial;
-
-        public bool enabled { get => m_Enabled; set => m_Enabled = value; }
-
-        public Material sharedMaterial
-        {
-            get => m_Material;
-            set { m_Material = value; m_OwnsMaterial = false; }
-        }
 
         /// <summary>This renderer's own copy of its material (made on first use, as the engine does).</summary>
         public Material material
@@ -83,18 +74,15 @@ namespace UnityEngine
                 }
                 return m_Material;
             }
-            set { m_Material = value; m_OwnsMaterial = true; }
         }
     }
 
     public class MeshRenderer : Renderer { }
 
-    public class SkinnedMeshRenderer : Renderer { }
-
     public static class Screen
     {
-        public static int width { get; set; } = 1280;
-        public static int height { get; set; } = 720;
+        public static int width { get; } = 1280;
+        public static int height { get; } = 720;
     }
 
     /// <summary>Looks straight down on the ground plane (y up); orthographicSize is half the screen height in world units.</summary>
@@ -103,12 +91,10 @@ namespace UnityEngine
         [SerializeField] bool m_Orthographic;
         [SerializeField] float m_OrthographicSize = 5f;
         [SerializeField] float m_NearClipPlane = 0.3f;
-        [SerializeField] float m_FarClipPlane = 1000f;
 
         public bool orthographic { get => m_Orthographic; set => m_Orthographic = value; }
         public float orthographicSize { get => m_OrthographicSize; set => m_OrthographicSize = value; }
         public float nearClipPlane { get => m_NearClipPlane; set => m_NearClipPlane = value; }
-        public float farClipPlane { get => m_FarClipPlane; set => m_FarClipPlane = value; }
 
         /// <summary>The enabled camera on an active object named "Main Camera", else the first enabled camera of the scene.</summary>
         public static Camera main

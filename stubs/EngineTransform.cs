@@ -22,8 +22,6 @@ namespace UnityEngine
             set => SetParent(value, true);
         }
 
-        public void SetParent(Transform parent) => SetParent(parent, true);
-
         public void SetParent(Transform parent, bool worldPositionStays)
         {
             if (ReferenceEquals(parent, m_Parent)) return;
@@ -61,15 +59,6 @@ namespace UnityEngine
             }
         }
 
-        public int childCount => m_Children.Count;
-
-        public Transform GetChild(int index)
-        {
-            if (index < 0 || index >= m_Children.Count)
-                throw new System.ArgumentOutOfRangeException(nameof(index), "Transform child out of bounds");
-            return m_Children[index];
-        }
-
         /// <summary>A direct child by name, or a path of names "a/b".</summary>
         public Transform Find(string name)
         {
@@ -95,12 +84,6 @@ namespace UnityEngine
         public Quaternion localRotation { get => m_LocalRotation; set => m_LocalRotation = value; }
         public Vector3 localScale { get => m_LocalScale; set => m_LocalScale = value; }
 
-        public Vector3 localEulerAngles
-        {
-            get => m_LocalRotation.eulerAngles;
-            set => m_LocalRotation = Quaternion.Euler(value);
-        }
-
         // ---- world values ----
 
         public Vector3 position
@@ -115,15 +98,8 @@ namespace UnityEngine
             set => m_LocalRotation = m_Parent is null ? value : Quaternion.Inverse(m_Parent.rotation) * value;
         }
 
-        public Vector3 eulerAngles
-        {
-            get => rotation.eulerAngles;
-            set => rotation = Quaternion.Euler(value);
-        }
-
         public Vector3 forward => rotation * Vector3.forward;
         public Vector3 up => rotation * Vector3.up;
-        public Vector3 right => rotation * Vector3.right;
 
         // World scale, ignoring the skew that rotated non-uniform parents would give.
         internal Vector3 LossyScale => m_Parent is null ? m_LocalScale : Vector3.Scale(m_Parent.LossyScale, m_LocalScale);
@@ -158,11 +134,6 @@ namespace UnityEngine
             Quaternion q = Quaternion.AngleAxis(angle, axis);
             position = point + q * (position - point);
             rotation = q * rotation;
-        }
-
-        public void LookAt(Transform target)
-        {
-            if (!(target is null)) LookAt(target.position);
         }
 
         public void LookAt(Vector3 worldPosition)

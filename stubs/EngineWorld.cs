@@ -13,7 +13,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> s_Prefabs = new List<GameObject>();
 
         internal static double s_Time, s_RealTime;
-        internal static float s_DeltaTime, s_UnscaledDeltaTime, s_TimeScale = 1f;
+        internal static float s_DeltaTime, s_TimeScale = 1f;
         internal static int s_FrameCount;
 
         static readonly List<Object> s_PendingDestroy = new List<Object>();
@@ -394,7 +394,7 @@ namespace UnityEngine
             s_PendingLoad = null;
             s_GuiPress = null;
             s_Time = s_RealTime = 0;
-            s_DeltaTime = s_UnscaledDeltaTime = 0f;
+            s_DeltaTime = 0f;
             s_TimeScale = 1f;
             s_FrameCount = 0;
         }

@@ -38,7 +38,7 @@ public class UIFont : MonoBehaviour { }
 
 public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement { Horizontal, Vertical }
+    public enum Arrangement { Horizontal }
     public Arrangement arrangement = Arrangement.Horizontal;
     public int maxPerLine = 0; // 0: a single line
     public float cellWidth = 200f;

@@ -19,7 +19,6 @@ namespace UnityEngine.Advertisements
 
         public static void Initialize(string appId, bool testMode = false) { initialized = true; }
         public static bool IsReady() { return initialized; }
-        public static bool IsReady(string zoneId) { return initialized; }
 
         public static void Show(string zoneId, ShowOptions options)
         {
