@@ -14,12 +14,12 @@ public class CharExplosion : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The living enemy nearest to the hero within its attack range (twice the reach), or null.
+	/// The living enemy in the blast sphere nearest to the hero, or null.
 	/// </summary>
 	public Enemy CheckEnemy() {
 		Enemy ret = null;
 		float min = float.MaxValue;
-		foreach (Collider c in Physics.OverlapSphere(owner.transform.position, radius * 2, LayerMaskCtrl.enemyLM)) {
+		foreach (Collider c in Physics.OverlapSphere(transform.position, radius, LayerMaskCtrl.enemyLM)) {
 			Enemy e = c.GetComponent<Enemy>();
 			if (e == null || e.state == CharState.Death)
 				continue;
