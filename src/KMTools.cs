@@ -15,15 +15,10 @@ public class KMTools
     /// </summary>
     public static T AddChild<T>(GameObject parent, bool isSameLayer) where T : Component
     {
-        GameObject go = new GameObject(typeof(T).Name);
-        if (parent != null)
-        {
-            go.transform.parent = parent.transform;
-            go.transform.localPosition = Vector3.zero;
-            go.transform.localRotation = Quaternion.identity;
-            if (isSameLayer)
-                go.layer = parent.layer;
-        }
+        GameObject go = AddGameObj(parent);
+        go.name = typeof(T).Name;
+        if (isSameLayer && parent != null)
+            go.layer = parent.layer;
         return go.AddComponent<T>();
     }
 
