@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
-// What `show` prints: the hero, the enemies, the towers, the labels and the purse.
+// What `show` prints: the hero, the enemies, the towers, the loot, the labels, the equipment slots and the purse.
 public static class Show
 {
     static string V(Vector3 p) { return string.Format(CultureInfo.InvariantCulture, "({0:0.0}, {1:0.0})", p.x, p.z); }

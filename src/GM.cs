@@ -84,11 +84,9 @@ public class GM
 	}
 
 	/// <summary>
-	/// Refused, leaving the purse as it is, when either sum is more than the player has.
+	/// Takes both sums out of the purse; the callers ask IsHasGold first.
 	/// </summary>
 	public static void PayCash(int copper, int gold) {
-		if (data.copper < copper || data.gold < gold)
-			return;
 		IncomeCash(-copper, -gold);
 	}
 

@@ -7,12 +7,6 @@ public class KM3rdSDKManager : MonoBehaviour
 {
     public static KM3rdSDKManager Instance;
 
-    // the last charge asked for, and whether it was paid
-    public string chargeProductId;
-    public float chargePrice;
-    public int chargeAmount;
-    public bool isChargeSucceed;
-
     void Awake()
     {
         Instance = this;
@@ -20,16 +14,11 @@ public class KM3rdSDKManager : MonoBehaviour
 
     public void GAChargeRequest(string productId, float price, int amount)
     {
-        chargeProductId = productId;
-        chargePrice = price;
-        chargeAmount = amount;
-        isChargeSucceed = false;
         Debug.Log("GA charge request: " + productId + " price " + price + " amount " + amount);
     }
 
     public void GAChargeSuccess()
     {
-        isChargeSucceed = true;
-        Debug.Log("GA charge success: " + chargeProductId);
+        Debug.Log("GA charge success");
     }
 }

@@ -165,7 +165,12 @@ public class ScoreCtrl : MonoBehaviour
             GM.SaveLevelScore(totalScore);
         }
         GM.SavePlayerData();
-        if (Application.loadedLevelName[Application.loadedLevelName.Length - 1] - '0' >= KMGlobalVar.freeADSmallLevelSince) KMADController.Instance.ShowAD();
+        // From the small level freeADSmallLevelSince on, a won level shows an ad.
+        int smallLevel = Application.loadedLevelName[Application.loadedLevelName.Length - 1] - '0';
+        if (smallLevel >= KMGlobalVar.freeADSmallLevelSince)
+        {
+            KMADController.Instance.ShowAD();
+        }
         this.enabled = false;
     }
 

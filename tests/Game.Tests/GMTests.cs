@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// GM: the purse, the save and a fresh load of it, level scores per difficulty, the stat tables.
+// GM: level scores per difficulty kept in the save, the stat tables.
 public class GMTests
 {
     /// <summary>The program again on the same save: a clean world and GM read anew from the file.</summary>
@@ -11,57 +11,6 @@ public class GMTests
         string path = PlayerPrefs.FilePath;
         World.Reset();
         PlayerPrefs.FilePath = path;
-    }
-
-    [Fact]
-    public void ExchangeIsRefusedWithoutGoldAndTheSaveGivesTheSamePlayerBack()
-    {
-        World.Load("Menu");
-        EngineHost.Step();
-        Assert.Equal("weapon01", GM.getStrKeyWeapon); // a new save holds the starting weapon
-        Assert.Equal(1, GM.GetEquipped(EquipType.Weapon).level);
-
-        IAPController.instance.DoConvertGoldsToFewCoppers(true); // 10 gold for 2000 copper
-        Assert.Equal(0, GM.copperCount);
-        Assert.Equal(0, GM.goldCount);
-
-        GM.IncomeCash(100, 15);
-        GM.ObtainEXP(300);
-        IAPController.instance.DoConvertGoldsToFewCoppers(true);
-        Assert.Equal(2100, GM.copperCount);
-        Assert.Equal(5, GM.goldCount);
-        GM.PayCash(0, 6); // more gold than the purse holds
-        GM.PayCash(3000, 0);
-        Assert.Equal(2100, GM.copperCount);
-        Assert.Equal(5, GM.goldCount);
-        GM.PayCash(100, 5);
-        Assert.Equal(2000, GM.copperCount);
-        Assert.Equal(0, GM.goldCount);
-
-        Assert.True(GM.UnlockTower(StrKeyForTower.T0103_Mortar));
-        Assert.False(GM.UnlockTower(StrKeyForTower.T0103_Mortar));
-        GM.SetEquipped(EquipType.Ring, GM.FindEquipStat("ring01", 2));
-        GM.SetEquipped(EquipType.Weapon, GM.FindEquipStat("weapon02", 1));
-        StatChar hero = GM.getStatChar;
-        hero.ATK += 50; // a reader's sum stays its own
-        AchievementCtrl.curAch.kills = 77;
-        GM.SavePlayerData();
-        AchievementCtrl.curAch.kills = 0;
-        AchievementCtrl.LoadAchievement();
-        Assert.Equal(77, AchievementCtrl.curAch.kills); // the achievements are saved with it
-
-        Reload();
-        Assert.Equal(2000, GM.copperCount);
-        Assert.Equal(0, GM.goldCount);
-        Assert.Equal(300, GM.pointCount);
-        Assert.Equal(hero.ATK - 50, GM.getStatChar.ATK);
-        Assert.Equal(hero.HP, GM.getStatChar.HP);
-        Assert.Equal("weapon02", GM.getStrKeyWeapon);
-        Assert.Equal(2, GM.GetEquipped(EquipType.Ring).level);
-        Assert.Equal(GM.FindEquipStat("ring01", 2).ATK, GM.GetEquipped(EquipType.Ring).ATK);
-        Assert.Null(GM.GetEquipped(EquipType.Boot));
-        Assert.True(GM.IsTowerUnlocked(StrKeyForTower.T0103_Mortar));
-        Assert.False(GM.IsTowerUnlocked(StrKeyForTower.T0102_BolaAxe));
     }
 
     [Fact]

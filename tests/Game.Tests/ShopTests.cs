@@ -47,16 +47,17 @@ public class ShopTests
     public void PurchasePaysOnlyWhenBillingPays()
     {
         OpenShop(0);
-        Click("MoreGems");
+        string log = Logged(() => Click("MoreGems"));
         Assert.True(Commands.Find("IAPFailed").activeInHierarchy);
         Assert.Equal(0, GM.goldCount);
-        Assert.False(KM3rdSDKManager.Instance.isChargeSucceed);
-        Prime31.IAP.MarkPaidForTest(KM3rdSDKManager.Instance.chargeProductId);
-        Click("MoreGems");
+        Assert.DoesNotContain("GA charge success", log);
+        string product = log.Split("Buying product: ")[1].Split('\n')[0].Trim();
+        Prime31.IAP.MarkPaidForTest(product);
+        log = Logged(() => Click("MoreGems"));
         Assert.True(Commands.Find("IAPSuccess").activeInHierarchy);
         Assert.False(Commands.Find("IAPFailed").activeInHierarchy);
         Assert.Equal(400, GM.goldCount);
-        Assert.True(KM3rdSDKManager.Instance.isChargeSucceed);
+        Assert.Contains("GA charge success", log);
     }
 
     [Fact]

@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // A clean world for each test: no objects, time 0, a new PlayerPrefs file that GM loads anew.
 public static class World
