@@ -15,13 +15,17 @@ public class MenuCtrl : MonoBehaviour
     }
 
     /// <summary>
-    /// Achievements are selected and loaded before any refresh, then listed.
+    /// Achievements are selected and loaded once a run (as GameCtrl does), before any refresh, then
+    /// listed.
     /// </summary>
     void Start()
     {
-        AchievementCtrl.LoadLocalAch();
-        AchievementCtrl.SelectPlayer(GM.getStatChar.strKey);
-        AchievementCtrl.Init();
+        if (AchievementCtrl.curAch == null)
+        {
+            AchievementCtrl.LoadLocalAch();
+            AchievementCtrl.SelectPlayer(GM.getStatChar.strKey);
+            AchievementCtrl.Init();
+        }
         AchievementCtrl.RefreshAllAch();
         LocalAchieveCtrl.self.Init();
         EquipCtrl.self.Init();

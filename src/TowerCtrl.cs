@@ -44,6 +44,7 @@ public class TowerCtrl : MonoBehaviour
 				towers.Add(t);
 				current.SetColdDown();
 				AchievementCtrl.curAch.buildTowers++;
+				AchievementCtrl.curAch.dontBuildTowerInLevels = 1;
 			}
 		}
 		current = null;

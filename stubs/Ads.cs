@@ -1,5 +1,6 @@
 // Stand-in for the AppAdvisory ad manager and the Google Mobile Ads types it takes: banners and
-// interstitials are logged, nothing is shown.
+// interstitials are logged, nothing is shown. The manager outlives scene loads; an interstitial once
+// shown is used up and the next one is loaded InterstitialLoadTime seconds later.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -45,16 +46,18 @@ namespace AppAdvisory.Ads
         public List<VideoNetwork> videoNetworks = new List<VideoNetwork>();
         public bool randomize;
 
+        public const float InterstitialLoadTime = 120;
         public bool isStarted;
         public bool isBannerShown;
+        float interstitialLoadedAt;
 
-        public void DOAwake() { }
+        public void DOAwake() { DontDestroyOnLoad(gameObject); }
         public void DOStart() { isStarted = true; }
 
         public void ShowBanner() { isBannerShown = true; Debug.Log("AdsManager: banner shown"); }
         public void DestroyBanner() { isBannerShown = false; Debug.Log("AdsManager: banner destroyed"); }
 
-        public bool IsReadyInterstitial() { return isStarted; }
-        public void ShowInterstitial() { Debug.Log("AdsManager: interstitial shown"); }
+        public bool IsReadyInterstitial() { return isStarted && Time.time >= interstitialLoadedAt; }
+        public void ShowInterstitial() { interstitialLoadedAt = Time.time + InterstitialLoadTime; Debug.Log("AdsManager: interstitial shown"); }
     }
 }

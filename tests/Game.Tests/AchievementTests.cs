@@ -48,4 +48,34 @@ public class AchievementTests
         Assert.Equal(1, AchievementCtrl.GetAchState.isDone[(int)AchEnum.FirstDeath - 1]);
         Assert.True(Commands.Find("BtnGet" + (int)AchEnum.FirstDeath).activeInHierarchy);
     }
+
+    /// <summary>The level loaded from the menu and won; its score panel's button leads back.</summary>
+    static void Win(string level, bool buildTower)
+    {
+        Application.LoadLevel(level);
+        EngineHost.Run(1);
+        if (buildTower)
+            Commands.Drag(Commands.Find("T0102_BolaAxe"), Commands.Find("TowerBase1").transform.position);
+        ActionBase.Instance.WinEvent();
+        EngineHost.Run(4);
+        Commands.Click(Commands.Find("BtnMenu"));
+        EngineHost.Run(1);
+    }
+
+    [Fact]
+    public void ThreeWinsInARunCompleteTheStreakAndOnlyAWinWithoutTowersCompletesWinWithoutTower()
+    {
+        World.Load("Menu");
+        EngineHost.Step();
+        GM.UnlockTower(StrKeyForTower.T0102_BolaAxe);
+        int[] done = AchievementCtrl.GetAchState.isDone;
+        Win("Level_1_2", true);
+        Assert.Equal(1, AchievementCtrl.curAch.buildTowers);
+        Assert.Equal(0, done[(int)AchEnum.WinWithoutTower - 1]);
+        Win("Level_1_3", false);
+        Assert.Equal(1, done[(int)AchEnum.WinWithoutTower - 1]);
+        Assert.Equal(0, done[(int)AchEnum.WinStreak3 - 1]);
+        Win("Level_1_4", false);
+        Assert.Equal(1, done[(int)AchEnum.WinStreak3 - 1]);
+    }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -69,11 +70,15 @@ public class MenuTests
     {
         World.Load("Menu");
         EngineHost.Step();
+        Assert.Equal("weapon01", EquipCtrl.self.charWeapon.props.name);
         EquipCtrl.self.CreateEquip(EquipCtrl.self.charRing, "ring01", 1);
+        EquipCtrl.self.CreateEquip(EquipCtrl.self.charWeapon, "weapon02", 1);
         Restart();
+        EngineHost.Run(0.5f);
         Assert.Equal("ring01", EquipCtrl.self.charRing.props.name);
         Assert.Equal("ring01", GM.GetEquipped(EquipType.Ring).strKey);
-        Assert.Equal("weapon01", EquipCtrl.self.charWeapon.props.name);
+        Assert.Equal("weapon02", EquipCtrl.self.charWeapon.props.name);
+        Assert.StartsWith("weapon02", Assert.Single(MenuChar.self.weaponPos.transform.Cast<Transform>()).name); // its model in the hand
     }
 
     [Fact]

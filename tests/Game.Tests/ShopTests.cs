@@ -61,11 +61,12 @@ public class ShopTests
     }
 
     [Fact]
-    public void RemoveAdsFor100GoldStopsTheBannerAndIsChargedOnce()
+    public void AnAdSoonAfterAnInterstitialIsABannerForFifteenSecondsAndRemoveAdsFor100GoldStopsThem()
     {
         OpenShop(150);
         KMADController ads = KMADController.Instance;
-        ads.ShowADBanner();
+        Assert.Contains("interstitial shown", Logged(() => ads.ShowAD()));
+        ads.ShowAD(); // the next interstitial is not loaded yet: the banner instead
         Assert.True(ads.adsManager.isBannerShown);
         EngineHost.Run(15.1f);
         Assert.False(ads.adsManager.isBannerShown);
@@ -77,8 +78,6 @@ public class ShopTests
         Click("BtnRemoveAD");
         Click("BtnOK");
         Assert.Equal(50, GM.goldCount);
-        ads.ShowADBanner();
-        Assert.False(ads.adsManager.isBannerShown);
         Assert.DoesNotContain("AdsManager", Logged(() => ads.ShowAD()));
     }
 

@@ -13,6 +13,7 @@ public static class World
     {
         EngineHost.Reset();
         PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N") + ".json");
+        AchievementCtrl.curAch = null; // the achievements are loaded once a run
         typeof(GM).GetField("isLoaded", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, false);
     }
 
