@@ -36,16 +36,6 @@ namespace UnityEngine
 
         public static implicit operator bool(Object exists) => !(exists is null) && !exists.m_Destroyed;
 
-        public override bool Equals(object other)
-        {
-            if (other is null) return m_Destroyed;
-            return other is Object o && this == o;
-        }
-
-        public override int GetHashCode() => m_InstanceID;
-
-        public override string ToString() => m_Destroyed ? "null" : name + " (" + GetType().FullName + ")";
-
         /// <summary>Destroys obj at the end of the frame, or after t seconds of scaled time.</summary>
         public static void Destroy(Object obj, float t = 0f) => World.Destroy(obj, t);
 
@@ -198,16 +188,11 @@ namespace UnityEngine
 
         public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
 
-        public void SendMessage(string methodName, object value = null,
-            SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
-            bool received = false;
             if (activeInHierarchy)
                 foreach (Component c in m_Components.ToArray())
-                    if (c is MonoBehaviour mb && !mb.m_Destroyed && Messages.Send(mb, methodName, value))
-                        received = true;
-            if (!received && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+                    if (c is MonoBehaviour mb && !mb.m_Destroyed) Messages.Send(mb, methodName, value);
         }
     }
 
@@ -223,8 +208,7 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>() => m_GameObject.GetComponentsInChildren<T>();
         public T[] GetComponentsInChildren<T>(bool includeInactive) => m_GameObject.GetComponentsInChildren<T>(includeInactive);
 
-        public void SendMessage(string methodName, object value = null,
-            SendMessageOptions options = SendMessageOptions.RequireReceiver) =>
+        public void SendMessage(string methodName, object value, SendMessageOptions options) =>
             m_GameObject.SendMessage(methodName, value, options);
 
         // Per-frame work of the engine's own components (NavMeshAgent, Animation); called while enabled and active.
@@ -284,7 +268,7 @@ namespace UnityEngine
         internal Coroutine() { }
     }
 
-    public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
+    public enum SendMessageOptions { DontRequireReceiver = 1 }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class AddComponentMenu : Attribute

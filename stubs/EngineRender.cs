@@ -52,7 +52,6 @@ namespace UnityEngine
         readonly string m_Text;
         public TextAsset(string text) { m_Text = text ?? ""; }
         public string text => m_Text;
-        public override string ToString() => m_Text;
     }
 
     public class Renderer : Component

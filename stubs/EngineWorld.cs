@@ -476,7 +476,7 @@ namespace UnityEngine
         }
 
         // SendMessage: a method with one parameter that takes the value, or with none.
-        internal static bool Send(MonoBehaviour mb, string name, object value)
+        internal static void Send(MonoBehaviour mb, string name, object value)
         {
             MethodInfo zero = null, one = null;
             foreach (MethodInfo m in Named(mb.GetType(), name))
@@ -488,10 +488,9 @@ namespace UnityEngine
                     one ??= m;
             }
             MethodInfo pick = value != null ? one ?? zero : zero ?? one;
-            if (pick == null) return false;
+            if (pick == null) return;
             object r = Invoke(pick, mb, pick.GetParameters().Length == 0 ? null : new[] { value });
             if (r is IEnumerator e && !mb.m_Destroyed && mb.m_GameObject.activeInHierarchy) World.StartCoroutine(mb, e);
-            return true;
         }
     }
 }

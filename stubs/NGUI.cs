@@ -38,44 +38,34 @@ public class UIFont : MonoBehaviour { }
 
 public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement { Horizontal }
-    public Arrangement arrangement = Arrangement.Horizontal;
-    public int maxPerLine = 0; // 0: a single line
     public float cellWidth = 200f;
-    public float cellHeight = 200f;
     public bool repositionNow = false;
 
     void Start() { Reposition(); }
     void Update() { if (repositionNow) { repositionNow = false; Reposition(); } }
 
-    public void Reposition() { Lay(transform, maxPerLine, arrangement == Arrangement.Horizontal, cellWidth, cellHeight); }
+    public void Reposition() { Lay(transform, cellWidth, 0f); }
 
-    // Active children sorted by name, placed cell by cell: along x (horizontal) or down y, perLine per line.
-    internal static void Lay(Transform parent, int perLine, bool horizontal, float w, float h)
+    // Active children sorted by name, one a cell: the i-th at (i * w, -i * h).
+    internal static void Lay(Transform parent, float w, float h)
     {
         var list = new List<Transform>();
         foreach (Transform t in parent) if (t.gameObject.activeSelf) list.Add(t);
         list.Sort((a, b) => string.CompareOrdinal(a.gameObject.name, b.gameObject.name));
         for (int i = 0; i < list.Count; i++)
-        {
-            int along = perLine > 0 ? i % perLine : i, across = perLine > 0 ? i / perLine : 0;
-            int x = horizontal ? along : across, y = horizontal ? across : along;
-            list[i].localPosition = new Vector3(x * w, -y * h, list[i].localPosition.z);
-        }
+            list[i].localPosition = new Vector3(i * w, -i * h, list[i].localPosition.z);
     }
 }
 
 public class UITable : MonoBehaviour
 {
-    public int columns = 1; // 0: a single row
-    public float cellWidth = 200f;
     public float cellHeight = 100f;
     public bool repositionNow = false;
 
     void Start() { Reposition(); }
     void Update() { if (repositionNow) { repositionNow = false; Reposition(); } }
 
-    public void Reposition() { UIGrid.Lay(transform, columns, true, cellWidth, cellHeight); }
+    public void Reposition() { UIGrid.Lay(transform, 0f, cellHeight); }
 }
 
 public class UISlider : MonoBehaviour
@@ -120,13 +110,10 @@ public class UIButtonTween : MonoBehaviour
 
 public class UIButtonMessage : MonoBehaviour
 {
-    public enum Trigger { OnClick, OnPress, OnRelease }
     public GameObject target; // null: this object
     public string functionName;
-    public Trigger trigger = Trigger.OnClick;
 
-    void OnClick() { if (enabled && trigger == Trigger.OnClick) Send(); }
-    void OnPress(bool isPressed) { if (enabled && trigger == (isPressed ? Trigger.OnPress : Trigger.OnRelease)) Send(); }
+    void OnClick() { if (enabled) Send(); }
 
     void Send()
     {

@@ -17,7 +17,7 @@ namespace UnityEngine.Advertisements
         public static bool isSupported { get { return true; } }
         public static bool allowPrecache { get; set; }
 
-        public static void Initialize(string appId, bool testMode = false) { initialized = true; }
+        public static void Initialize(string appId) { initialized = true; }
         public static bool IsReady() { return initialized; }
 
         public static void Show(string zoneId, ShowOptions options)

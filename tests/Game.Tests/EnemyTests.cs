@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -26,7 +27,7 @@ public class EnemyTests
             EngineHost.Step();
         Assert.True(start > 40);
         Assert.True(Vector3.Distance(e.transform.position, hero.transform.position) < e.stat.ATKRange + 0.5f);
-        Assert.Equal(Mathf.Max(1, e.stat.ATK - hero.stat.DEF), hp - hero.stat.HP);
+        Assert.Equal(Math.Max(1, e.stat.ATK - hero.stat.DEF), hp - hero.stat.HP);
         Assert.Contains(HUDRoot.go.GetComponentsInChildren<HUDText>(), t => t.name == "hud_Hero" && t.list.Count == 1);
     }
 
@@ -68,7 +69,7 @@ public class EnemyTests
         EngineHost.Run(0.1f);
         AttributePoison poison = hero.GetComponent<AttributePoison>();
         Assert.NotNull(poison);
-        int lowered = boss.stat.DEF / 2, tick = Mathf.Max(1, boss.stat.ATK / 2 / 2 - (DEF - lowered));
+        int lowered = boss.stat.DEF / 2, tick = Math.Max(1, boss.stat.ATK / 2 / 2 - (DEF - lowered));
         Assert.Equal(DEF - lowered, hero.stat.DEF);
         EngineHost.Run(3.5f); // the shot is gone
         int hp = hero.stat.HP;
