@@ -115,7 +115,7 @@ public static partial class Scenes
             t.AddComponent<Animation>().AddClip("attack", 1f);
             SpikeTrap spike = t.AddComponent<SpikeTrap>();
             spike.quality = trapLevels[trap].quality;
-            spike.attackPoint = Obj(t, "AttackPoint").transform;
+            spike.attackPoint = Child(t, "AttackPoint", Vector3.zero).transform;
         }
 
         // The controllers, the effect holders, the HUD and its panels.

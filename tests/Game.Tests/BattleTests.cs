@@ -117,7 +117,7 @@ public class BattleTests
         GameCtrl.self.isBattle = false; // hero and enemies stand still
         CharPlayer hero = GameCtrl.self.character;
         SpikeTrap trap = Object.FindObjectOfType<SpikeTrap>();
-        hero.transform.position = trap.attackPoint.position;
+        hero.transform.position = trap.transform.position;
         EngineHost.Run(4);
         int atk = GameCtrl.self.trapATK + GameCtrl.self.trapATK * 10 / 100;
         Assert.True(GameCtrl.self.trapATK > 0);
