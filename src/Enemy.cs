@@ -82,7 +82,7 @@ public class Enemy : LifeBody
     }
 
     /// <summary>
-    /// The nearest living body on the target layers within lookRange.
+    /// The nearest living body on the target layers within lookRange, other than itself.
     /// </summary>
     protected override LifeBody SearchTarget()
     {
@@ -91,7 +91,7 @@ public class Enemy : LifeBody
         foreach (Collider c in Physics.OverlapSphere(transform.position, baseStat.lookRange, targetLM))
         {
             LifeBody lb = c.GetComponent<LifeBody>();
-            if (lb == null || lb.state == CharState.Death)
+            if (lb == null || lb == this || lb.state == CharState.Death)
                 continue;
             float d = Vector3.Distance(transform.position, lb.transform.position);
             if (d < min)
@@ -145,14 +145,14 @@ public class Enemy : LifeBody
     }
 
     /// <summary>
-    /// Hits every body on the target layers within radius in front.
+    /// Hits every body on the target layers within radius in front, other than itself.
     /// </summary>
     protected virtual void AttackSphere()
     {
         foreach (Collider c in Physics.OverlapSphere(transform.position + transform.forward * radius, radius, targetLM))
         {
             LifeBody lb = c.GetComponent<LifeBody>();
-            if (lb != null)
+            if (lb != null && lb != this)
                 lb.UnderAttackByBody(this);
         }
     }

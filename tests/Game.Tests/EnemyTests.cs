@@ -54,6 +54,20 @@ public class EnemyTests
     }
 
     [Fact]
+    public void AConfusedEnemyStrikesAnotherEnemyNeverItself()
+    {
+        GM.difficulty = Difficulty.Easy;
+        World.Load("Level_1_1");
+        Enemy e = FirstEnemy();
+        Enemy other = EnemyCtrl.self.CreateEnemy(e.stat.Copy(), e.transform.position + new Vector3(0, 0, 3));
+        e.gameObject.AddComponent<AttributeChaos>().Init(5);
+        int hp = e.stat.HP, otherHP = other.stat.HP;
+        EngineHost.Run(3);
+        Assert.Equal(hp, e.stat.HP);
+        Assert.True(other.stat.HP < otherHP);
+    }
+
+    [Fact]
     public void BossSpiderSirenPoisonLowersDEFAndHurtsEverySecondUntilItEnds()
     {
         GM.difficulty = Difficulty.Easy;
