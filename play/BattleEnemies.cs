@@ -20,13 +20,15 @@ public static partial class Scenes
         }
         static P Proj<P>(string name, float speed, float radius, float destoryTime) where P : Projectile
             => ProjPrefab<P>(LifeBodyType.Enemy, name, speed, radius, destoryTime);
-        // HP ATK DEF moveSpeed ATKRange ATKInterval copper EXP; the rest alike for all.
+        // HP ATK DEF moveSpeed ATKRange ATKInterval copper EXP; the rest alike for all (the level
+        // raises ATK, DEF, HP by its own times pctATK, pctDEF, pctHP percent).
         static StatEnemy Stat(int HP, int ATK, int DEF, float speed, float range, float interval, int copper, int EXP)
         {
             return new StatEnemy
             {
                 HP = HP, maxHP = HP, ATK = ATK, DEF = DEF, moveSpeed = speed, ATKRange = range, ATKInterval = interval,
                 copper = copper, EXP = EXP, pctCopper = 80, lookRange = 60, hitRecover = 0.3f, underAttackCount = 2,
+                pctATK = 15, pctDEF = 10, pctHP = 25,
             };
         }
         // The unit: collider on layer Enemy, nav agent, rigidbody, model with clips, HUDPos, HUD; a

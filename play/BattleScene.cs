@@ -90,9 +90,8 @@ public static partial class Scenes
         GameCtrl gameCtrl = ctrl.AddComponent<GameCtrl>();
         gameCtrl.level = new StatLevel
         {
-            level = "InitLevel_" + xy, levelIndex = index, ATK = 2 * index, DEF = index, HP = 10 * index,
-            copper = 10 + 5 * index, EXP = 10 + 5 * index, lootCopper = 100 + 20 * index, lootEXP = 50 + 10 * index,
-            lootGold = n == 5 ? 1 : 0, trapATK = trap < 0 ? 0 : 20 + 2 * index,
+            level = "InitLevel_" + xy, ATK = 2 * index, DEF = index, HP = 10 * index,
+            trapATK = trap < 0 ? 0 : 20 + 2 * index,
         };
         ctrl.AddComponent<ActionBase>();
 

@@ -21,9 +21,14 @@ public class Enemy : LifeBody
 
     /// <summary>
     /// Keeps s itself as its stat, so later changes to s (EnemyCtrl's strengthening) reach it.
+    /// First the level's ATK, DEF and HP, times pctATK, pctDEF, pctHP percent, raise s.
     /// </summary>
     public void Init(StatEnemy s, StatLevel level)
     {
+        s.ATK += level.ATK * s.pctATK / 100;
+        s.DEF += level.DEF * s.pctDEF / 100;
+        s.HP += level.HP * s.pctHP / 100;
+        s.maxHP = s.HP;
         stat = s;
         baseStat = stat;
         nav = GetComponent<NavMeshAgent>();

@@ -90,23 +90,32 @@ public class BattleTests
         GM.difficulty = Difficulty.Easy;
     }
 
-    static Enemy[] FirstWave(Difficulty difficulty)
+    static Enemy[] FirstWave(Difficulty difficulty, string level = "Level_1_1")
     {
         GM.difficulty = difficulty;
-        World.Load("Level_1_1");
+        World.Load(level);
         StepUntil(() => GUICtrl.self.enemyAmount >= 2 && EnemyCtrl.self.enemys.Count(e => e) >= GUICtrl.self.enemyAmount);
         GM.difficulty = Difficulty.Easy;
         return EnemyCtrl.self.enemys.Where(e => e).ToArray();
     }
 
     [Fact]
-    public void HardStrengthensEachSpawnedEnemyFromAnUnchangedPrefab()
+    public void TheLevelAndHardStrengthenEachSpawnedEnemyFromAnUnchangedPrefab()
     {
         int easy = FirstWave(Difficulty.Easy)[0].stat.maxHP;
         Enemy[] hard = FirstWave(Difficulty.Hard);
         // Both queued enemies get the same boost (clones, counted too, are strengthened twice).
         Assert.Equal(2, hard.Count(e => e.stat.maxHP == easy + easy / 5));
         Assert.Equal(hard.Length, GUICtrl.self.enemyAmount);
+
+        // The level's ATK, DEF and HP raise each skull by the prefab's percentages.
+        Enemy[] skulls = FirstWave(Difficulty.Easy, "Level_6_4");
+        StatEnemy pre = EnemyCtrl.self.FindEnemyPreByStat("E_Skull").stat;
+        StatLevel lv = GameCtrl.self.level;
+        int[] raised = { pre.ATK + lv.ATK * pre.pctATK / 100, pre.DEF + lv.DEF * pre.pctDEF / 100,
+            pre.HP + lv.HP * pre.pctHP / 100 };
+        Assert.All(skulls, e => Assert.Equal(raised, new[] { e.stat.ATK, e.stat.DEF, e.stat.maxHP }));
+        Assert.True(raised[2] > pre.HP);
     }
 
     [Fact]
