@@ -171,13 +171,13 @@ public class Enemy : LifeBody
     }
 
     /// <summary>
-    /// Pushed away from fromPos, as a force acting for one physics step.
+    /// Pushed away from fromPos at force / 5 a second, which its Rigidbody damps.
     /// </summary>
     public void AddForce(Vector3 fromPos, float force)
     {
         Vector3 dir = transform.position - fromPos;
         dir.y = 0;
-        GetComponent<Rigidbody>().velocity += dir.normalized * force * Time.fixedDeltaTime;
+        GetComponent<Rigidbody>().velocity += dir.normalized * force / 5;
     }
 
     /// <summary>

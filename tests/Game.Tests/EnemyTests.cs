@@ -68,6 +68,27 @@ public class EnemyTests
     }
 
     [Fact]
+    public void TheReviveBlastThrowsTheEnemiesNearTheHeroBackBeforeTheyComeOnAgain()
+    {
+        GM.difficulty = Difficulty.Easy;
+        World.Load("Level_1_1");
+        CharPlayer hero = GameCtrl.self.character;
+        Enemy e = FirstEnemy();
+        hero.stat.HP = 1;
+        for (int i = 0; i < 5000 && hero.state != CharState.Death; i++)
+            EngineHost.Step();
+        EngineHost.Run(1.1f);
+        float near = Vector3.Distance(e.transform.position, hero.transform.position), far = near;
+        Commands.Click(Commands.Find("BtnRevive"));
+        for (int i = 0; i < 100; i++, EngineHost.Step())
+            far = System.Math.Max(far, Vector3.Distance(e.transform.position, hero.transform.position));
+        EngineHost.Run(3);
+        Assert.True(near < 3);
+        Assert.True(far > near + 1);
+        Assert.True(Vector3.Distance(e.transform.position, hero.transform.position) < e.stat.ATKRange + 0.5f);
+    }
+
+    [Fact]
     public void BossSpiderSirenPoisonLowersDEFAndHurtsEverySecondUntilItEnds()
     {
         GM.difficulty = Difficulty.Easy;
