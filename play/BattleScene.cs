@@ -90,9 +90,8 @@ public static partial class Scenes
         GameCtrl gameCtrl = ctrl.AddComponent<GameCtrl>();
         gameCtrl.level = new StatLevel
         {
-            level = "InitLevel_" + xy, levelIndex = index, ATK = 2 * index, DEF = index, HP = 10 * index,
-            copper = 10 + 5 * index, EXP = 10 + 5 * index, lootCopper = 100 + 20 * index, lootEXP = 50 + 10 * index,
-            lootGold = n == 5 ? 1 : 0, trapATK = trap < 0 ? 0 : 20 + 2 * index,
+            level = "InitLevel_" + xy, ATK = 2 * index, DEF = index, HP = 10 * index,
+            trapATK = trap < 0 ? 0 : 20 + 2 * index,
         };
         ctrl.AddComponent<ActionBase>();
 
@@ -115,7 +114,7 @@ public static partial class Scenes
             t.AddComponent<Animation>().AddClip("attack", 1f);
             SpikeTrap spike = t.AddComponent<SpikeTrap>();
             spike.quality = trapLevels[trap].quality;
-            spike.attackPoint = Obj(t, "AttackPoint").transform;
+            spike.attackPoint = Child(t, "AttackPoint", Vector3.zero).transform;
         }
 
         // The controllers, the effect holders, the HUD and its panels.

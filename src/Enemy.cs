@@ -21,9 +21,14 @@ public class Enemy : LifeBody
 
     /// <summary>
     /// Keeps s itself as its stat, so later changes to s (EnemyCtrl's strengthening) reach it.
+    /// First the level's ATK, DEF and HP, times pctATK, pctDEF, pctHP percent, raise s.
     /// </summary>
     public void Init(StatEnemy s, StatLevel level)
     {
+        s.ATK += level.ATK * s.pctATK / 100;
+        s.DEF += level.DEF * s.pctDEF / 100;
+        s.HP += level.HP * s.pctHP / 100;
+        s.maxHP = s.HP;
         stat = s;
         baseStat = stat;
         nav = GetComponent<NavMeshAgent>();
@@ -82,7 +87,7 @@ public class Enemy : LifeBody
     }
 
     /// <summary>
-    /// The nearest living body on the target layers within lookRange.
+    /// The nearest living body on the target layers within lookRange, other than itself.
     /// </summary>
     protected override LifeBody SearchTarget()
     {
@@ -91,7 +96,7 @@ public class Enemy : LifeBody
         foreach (Collider c in Physics.OverlapSphere(transform.position, baseStat.lookRange, targetLM))
         {
             LifeBody lb = c.GetComponent<LifeBody>();
-            if (lb == null || lb.state == CharState.Death)
+            if (lb == null || lb == this || lb.state == CharState.Death)
                 continue;
             float d = Vector3.Distance(transform.position, lb.transform.position);
             if (d < min)
@@ -145,14 +150,14 @@ public class Enemy : LifeBody
     }
 
     /// <summary>
-    /// Hits every body on the target layers within radius in front.
+    /// Hits every body on the target layers within radius in front, other than itself.
     /// </summary>
     protected virtual void AttackSphere()
     {
         foreach (Collider c in Physics.OverlapSphere(transform.position + transform.forward * radius, radius, targetLM))
         {
             LifeBody lb = c.GetComponent<LifeBody>();
-            if (lb != null)
+            if (lb != null && lb != this)
                 lb.UnderAttackByBody(this);
         }
     }
@@ -166,13 +171,13 @@ public class Enemy : LifeBody
     }
 
     /// <summary>
-    /// Pushed away from fromPos, as a force acting for one physics step.
+    /// Pushed away from fromPos at force / 5 a second, which its Rigidbody damps.
     /// </summary>
     public void AddForce(Vector3 fromPos, float force)
     {
         Vector3 dir = transform.position - fromPos;
         dir.y = 0;
-        GetComponent<Rigidbody>().velocity += dir.normalized * force * Time.fixedDeltaTime;
+        GetComponent<Rigidbody>().velocity += dir.normalized * force / 5;
     }
 
     /// <summary>
