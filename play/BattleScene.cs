@@ -101,6 +101,7 @@ public static partial class Scenes
         _Level_Base level = (_Level_Base)lv.AddComponent(typeof(GameCtrl).Assembly.GetType("_Level_" + xy));
         level.charStartPos = Obj(lv, "CharStartPos").transform;
         level.charStartPos.position = new Vector3(-20, 0, 0);
+        level.charStartPos.rotation = Quaternion.LookRotation(Vector3.right); // facing the spawn points
         for (int i = 0; i < 3 + (chapter - 1) / 2; i++)
         {
             Transform p = Obj(lv, "EnemyCreatePos" + (i + 1)).transform;

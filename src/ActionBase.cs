@@ -57,11 +57,12 @@ public class ActionBase : MonoBehaviour
         return EnemyCtrl.self.enemys.FindAll(e => e != null && e.state != CharState.Death).Count;
     }
 
-    //特殊动作，（调整主角初始位置）
+    //特殊动作，（调整主角初始位置）: the hero stands at the start point and faces as it does.
     public void InitCharStartPoint(_Level_Base level)
     {
         this.level = level;
         GameCtrl.self.character.transform.position = level.charStartPos.position;
+        GameCtrl.self.character.transform.rotation = level.charStartPos.rotation;
     }
 
     //特殊动作，（修改敌人总数）

@@ -64,9 +64,12 @@ public class HeroTests
     }
 
     [Fact]
-    public void LeftAloneTheHeroDiesAndTheDeathPanelsReviveRestoresIt()
+    public void LeftAloneTheHeroStrikesTheFirstEnemyAndAtOneHPFallsAndTheDeathPanelsReviveRestoresIt()
     {
-        StartLevelUntilEnemy();
+        Enemy enemy = StartLevelUntilEnemy();
+        for (int i = 0; i < 1500 && enemy.baseStat.HP == enemy.baseStat.maxHP; i++)
+            EngineHost.Step();
+        Assert.True(enemy.baseStat.HP < enemy.baseStat.maxHP);
         Hero.stat.HP = 1;
         for (int i = 0; i < 5000 && Hero.state != CharState.Death; i++)
             EngineHost.Step();
