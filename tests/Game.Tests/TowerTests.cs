@@ -109,6 +109,28 @@ public class TowerTests
     }
 
     [Fact]
+    public void TheWitchStaffsPotionGoesToTheHeroWhoWalksOntoItAndFreesItsSlot()
+    {
+        StartLevel(StrKeyForTower.T0108_WitchStaff);
+        Build(StrKeyForTower.T0108_WitchStaff, "TowerBase1");
+        EngineHost.Run(6);
+        PotionFormWitchStaff p = Object.FindObjectOfType<PotionFormWitchStaff>();
+        PotionType type = p.pType;
+        Hero.stat.HP = 100;
+        Hero.stat.MP = 0;
+        Vector3 spot = p.transform.position;
+        Commands.Tap(new Vector3(spot.x, 0, spot.z));
+        EngineHost.Run(3);
+        Assert.False(p);
+        Assert.True(type == PotionType.HP ? Hero.stat.HP >= 120 : Hero.stat.MP >= 20);
+
+        // With the hero away, the staff fills its freed slots again.
+        Commands.Tap(Hero.transform.position + new Vector3(-4, 0, 0));
+        EngineHost.Run(7);
+        Assert.Equal(2, EngineHost.SceneObjects.Count(o => o.GetComponent<PotionFormWitchStaff>()));
+    }
+
+    [Fact]
     public void ATowerGoesAfterItsStatTimeAndFreesItsBase()
     {
         StartLevel(StrKeyForTower.T0102_BolaAxe);
