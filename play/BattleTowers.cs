@@ -1,7 +1,7 @@
 using UnityEngine;
 
-// The towers' part of a battle scene: TowerCtrl, the level's tower bases, the icon bar of the
-// unlocked towers and a tower prefab per key with its projectile.
+// The towers' part of a battle scene: TowerCtrl, the level's tower bases, the icon bar with an
+// icon per tower and a tower prefab per key with its projectile.
 public static partial class Scenes
 {
     static partial void AddTowerParts(_Level_Base level, GameObject uiRoot)
@@ -87,17 +87,17 @@ public static partial class Scenes
             NewTower<Tower>(StrKeyForTower.T0110_IceTower, Proj<ProjectileT0003>("ProjectileT0003", 12, 0.6f, 2)),
         };
 
-        // The icon bar: one icon per unlocked tower, named after its key.
+        // The icon bar: one icon per tower, named after its key, in a grid of 2.5 wide cells.
         GameObject bar = Child(uiRoot, "TowerBar", new Vector3(-6, 0, -16));
         ctrl.selectSpr = Child(bar, "SelectSpr", Vector3.zero).transform;
         ctrl.selectSpr.gameObject.AddComponent<UISprite>().spriteName = "select";
+        ctrl.iconGrid = Child(bar, "Icons", Vector3.zero).AddComponent<UIGrid>();
+        ctrl.iconGrid.cellWidth = 2.5f;
         System.Collections.Generic.List<TowerIcon> icons = new System.Collections.Generic.List<TowerIcon>();
         foreach (Tower prefab in prefabs)
         {
             StrKeyForTower key = (StrKeyForTower)System.Enum.Parse(typeof(StrKeyForTower), prefab.name);
-            if (!GM.IsTowerUnlocked(key))
-                continue;
-            GameObject go = Child(bar, prefab.name, new Vector3(icons.Count * 2.5f, 0, 0));
+            GameObject go = Child(ctrl.iconGrid.gameObject, prefab.name, Vector3.zero);
             go.layer = LayerMask.NameToLayer("GUI");
             go.AddComponent<BoxCollider>().size = new Vector3(2, 0.5f, 2);
             go.AddComponent<UISprite>().spriteName = prefab.name;

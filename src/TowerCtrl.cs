@@ -10,7 +10,8 @@ public class TowerCtrl : MonoBehaviour
 	public static TowerCtrl self;
 	public TowerIcon current; // the icon being dragged
 	public GameObject lackMPTowerSprPre;
-	public TowerIcon[] icons; // the icons of the unlocked towers
+	public TowerIcon[] icons; // an icon per tower; Start shows those of the unlocked towers
+	public UIGrid iconGrid; // lays the shown icons out side by side
 	public Transform selectSpr; // marks the icon being dragged
 	public TowerBase towerBasePre;
 
@@ -24,7 +25,13 @@ public class TowerCtrl : MonoBehaviour
 	void Start()
 	{
 		foreach(TowerIcon icon in icons)
-			icon.Init();
+		{
+			if(GM.IsTowerUnlocked(icon.key))
+				icon.Init();
+			else
+				icon.gameObject.SetActive(false);
+		}
+		iconGrid.repositionNow = true;
 	}
 
 	void Update()

@@ -66,15 +66,20 @@ public class TowerTests
     }
 
     [Fact]
-    public void WithTooLittleMPTheIconDoesNotTakeTheDrag()
+    public void ALockedTowersIconIsHiddenAndWithTooLittleMPAnIconDoesNotTakeTheDrag()
     {
-        StartLevel(StrKeyForTower.T0102_BolaAxe);
-        GameObject icon = Commands.Find("T0102_BolaAxe");
-        Hero.stat.MP = GM.FindTowerStat("T0102_BolaAxe").needMP - 1;
+        StartLevel(StrKeyForTower.T0103_Mortar);
+        // The bar shows the unlocked icon alone, in the first cell.
+        Assert.False(Commands.Find("T0102_BolaAxe").activeSelf);
+        Assert.Null(Build(StrKeyForTower.T0102_BolaAxe, "TowerBase1"));
+        GameObject icon = Commands.Find("T0103_Mortar");
+        Assert.Equal(Vector3.zero, icon.transform.localPosition);
+
+        Hero.stat.MP = GM.FindTowerStat("T0103_Mortar").needMP - 1;
         EngineHost.Step();
         Assert.False(icon.GetComponent<Collider>().enabled);
 
-        Assert.Null(Build(StrKeyForTower.T0102_BolaAxe, "TowerBase1"));
+        Assert.Null(Build(StrKeyForTower.T0103_Mortar, "TowerBase1"));
         Assert.Equal(0, Towers());
         Assert.Null(TowerCtrl.self.current);
         Assert.False(GameCtrl.self.isDragIcon);
