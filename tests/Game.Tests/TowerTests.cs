@@ -66,15 +66,20 @@ public class TowerTests
     }
 
     [Fact]
-    public void WithTooLittleMPTheIconDoesNotTakeTheDrag()
+    public void ALockedTowersIconIsHiddenAndWithTooLittleMPAnIconDoesNotTakeTheDrag()
     {
-        StartLevel(StrKeyForTower.T0102_BolaAxe);
-        GameObject icon = Commands.Find("T0102_BolaAxe");
-        Hero.stat.MP = GM.FindTowerStat("T0102_BolaAxe").needMP - 1;
+        StartLevel(StrKeyForTower.T0103_Mortar);
+        // The bar shows the unlocked icon alone, in the first cell.
+        Assert.False(Commands.Find("T0102_BolaAxe").activeSelf);
+        Assert.Null(Build(StrKeyForTower.T0102_BolaAxe, "TowerBase1"));
+        GameObject icon = Commands.Find("T0103_Mortar");
+        Assert.Equal(Vector3.zero, icon.transform.localPosition);
+
+        Hero.stat.MP = GM.FindTowerStat("T0103_Mortar").needMP - 1;
         EngineHost.Step();
         Assert.False(icon.GetComponent<Collider>().enabled);
 
-        Assert.Null(Build(StrKeyForTower.T0102_BolaAxe, "TowerBase1"));
+        Assert.Null(Build(StrKeyForTower.T0103_Mortar, "TowerBase1"));
         Assert.Equal(0, Towers());
         Assert.Null(TowerCtrl.self.current);
         Assert.False(GameCtrl.self.isDragIcon);
@@ -106,6 +111,28 @@ public class TowerTests
             EngineHost.Step();
         Assert.NotNull(e.GetComponent<AttributeIce>());
         Assert.True(e.baseStat.speedScale <= 0.5f);
+    }
+
+    [Fact]
+    public void TheWitchStaffsPotionGoesToTheHeroWhoWalksOntoItAndFreesItsSlot()
+    {
+        StartLevel(StrKeyForTower.T0108_WitchStaff);
+        Build(StrKeyForTower.T0108_WitchStaff, "TowerBase1");
+        EngineHost.Run(6);
+        PotionFormWitchStaff p = Object.FindObjectOfType<PotionFormWitchStaff>();
+        PotionType type = p.pType;
+        Hero.stat.HP = 100;
+        Hero.stat.MP = 0;
+        Vector3 spot = p.transform.position;
+        Commands.Tap(new Vector3(spot.x, 0, spot.z));
+        EngineHost.Run(3);
+        Assert.False(p);
+        Assert.True(type == PotionType.HP ? Hero.stat.HP >= 120 : Hero.stat.MP >= 20);
+
+        // With the hero away, the staff fills its freed slots again.
+        Commands.Tap(Hero.transform.position + new Vector3(-4, 0, 0));
+        EngineHost.Run(7);
+        Assert.Equal(2, EngineHost.SceneObjects.Count(o => o.GetComponent<PotionFormWitchStaff>()));
     }
 
     [Fact]
