@@ -76,6 +76,7 @@ public class EnemyTests
         CharPlayer hero = GameCtrl.self.character;
         Enemy e = FirstEnemy();
         hero.stat.HP = 1;
+        e.stat.HP = 100000; // it outlives the revived hero's strikes
         for (int i = 0; i < 5000 && hero.state != CharState.Death; i++)
             EngineHost.Step();
         EngineHost.Run(1.1f);
