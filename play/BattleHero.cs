@@ -9,8 +9,7 @@ public static partial class Scenes
         // The weapons of data/equipStat; the trail's height is the reach.
         static GameObject Weapon(string name, float reach)
         {
-            GameObject go = Prefab(name);
-            go.AddComponent<MeshRenderer>();
+            GameObject go = WeaponModel(name);
             go.AddComponent<WeaponTrail>().height = reach;
             return go;
         }

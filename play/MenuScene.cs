@@ -92,14 +92,6 @@ public static partial class Scenes
         equipCtrl.s_Ring_Equip = new AudioClip("s_Ring_Equip", 0.5f);
 
         GameObject hero = Obj(uiRoot, "HeroPanel");
-        // The weapons of data/equipStat, as in battle.
-        static GameObject Weapon(string name)
-        {
-            GameObject go = Prefab(name);
-            go.AddComponent<MeshRenderer>();
-            return go;
-        }
-
         MenuChar menuChar = hero.AddComponent<MenuChar>();
         menuChar.labHP = Label(hero, "HP", "");
         menuChar.labMP = Label(hero, "MP", "");
@@ -111,7 +103,7 @@ public static partial class Scenes
         menuChar.labMPRecover = Label(hero, "MPRecover", "");
         menuChar.slotWeapon = equipCtrl.charWeapon;
         menuChar.weaponPos = Obj(hero, "WeaponPos");
-        menuChar.weaponsPre = new[] { Weapon("weapon01"), Weapon("weapon02") };
+        menuChar.weaponsPre = new[] { WeaponModel("weapon01"), WeaponModel("weapon02") };
 
         new GameObject("DEVTEST").AddComponent<DEVTEST>();
 

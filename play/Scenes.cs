@@ -83,6 +83,14 @@ public static partial class Scenes
         return go;
     }
 
+    /// <summary>A weapon of data/equipStat: a blank model, in the hero's hand in battle and in the menu.</summary>
+    static GameObject WeaponModel(string name)
+    {
+        GameObject go = Prefab(name);
+        go.AddComponent<MeshRenderer>();
+        return go;
+    }
+
     /// <summary>A child at localPos, on its own (default) layer.</summary>
     static GameObject Child(GameObject parent, string name, Vector3 localPos)
     {
