@@ -21,14 +21,8 @@ public class GameCtrl : MonoBehaviour
     {
         self = this;
         LayerMaskCtrl.Init();
-        // A level started directly (not from the menu) has no achievements loaded yet: load them
-        // as the menu does.
-        if (AchievementCtrl.curAch == null)
-        {
-            AchievementCtrl.LoadLocalAch();
-            AchievementCtrl.SelectPlayer(GM.getStatChar.strKey);
-            AchievementCtrl.Init();
-        }
+        // A level started directly (not from the menu) has no achievements loaded yet.
+        MenuCtrl.LoadAchievementsOnce();
         AchievementCtrl.InitByGameStart();
     }
 }

@@ -15,10 +15,10 @@ public class MenuCtrl : MonoBehaviour
     }
 
     /// <summary>
-    /// Achievements are selected and loaded once a run (as GameCtrl does), before any refresh, then
-    /// listed.
+    /// Loads the achievements and resets the session's counters, once a run: whichever of the menu
+    /// and a level starts first.
     /// </summary>
-    void Start()
+    public static void LoadAchievementsOnce()
     {
         if (AchievementCtrl.curAch == null)
         {
@@ -26,6 +26,14 @@ public class MenuCtrl : MonoBehaviour
             AchievementCtrl.SelectPlayer(GM.getStatChar.strKey);
             AchievementCtrl.Init();
         }
+    }
+
+    /// <summary>
+    /// Achievements are loaded before any refresh, then listed.
+    /// </summary>
+    void Start()
+    {
+        LoadAchievementsOnce();
         AchievementCtrl.RefreshAllAch();
         LocalAchieveCtrl.self.Init();
         EquipCtrl.self.Init();
