@@ -71,9 +71,8 @@
 		/// Inits the H.
 		/// </summary>
 		public virtual void InitHUD(){
-			// Gives up only when neither HUD root nor controller exists, and removes this
-			// component.
-			if(HUDRoot.go==null&&hudCtrl==null){
+			// Gives up when the HUD root or the controller is missing, and removes this component.
+			if(HUDRoot.go==null||hudCtrl==null){
 				print("hud not find");
 				Destroy(this);
 				return;

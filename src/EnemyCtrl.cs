@@ -105,10 +105,9 @@ public class EnemyCtrl : MonoBehaviour
                 StatStrengthen(s);
             }
             enemys.Add(boss0);
-
+            return boss0;
         }
-        // Returns the prefab found by key, not the spawned instance boss0, and null when the key
-        // is unknown.
+        // The key is unknown: no boss.
         return boss;
     }
     /// <summary>

@@ -8,9 +8,9 @@ public class EnemyHUD :CharacterHUD
     private float timeParam = 0;//计时器
     public override void InitHUD()
     {
-        // Without a HUD root and controller the component removes itself and isInit stays false,
+        // Without a HUD root or controller the component removes itself and isInit stays false,
         // so DisplayHP does nothing.
-        if (HUDRoot.go == null && hudCtrl == null)
+        if (HUDRoot.go == null || hudCtrl == null)
         {
             Debug.Log("hud not find");
             Destroy(this);

@@ -127,7 +127,8 @@ public class KMADController : MonoBehaviour
 
     private void CreateAdsManager()
     {
-        if (FindObjectOfType<AdsManager>() == null)
+        adsManager = FindObjectOfType<AdsManager>();
+        if (adsManager == null)
         {
             var go = new GameObject();
             go.SetActive(false);
@@ -188,7 +189,7 @@ public class KMADController : MonoBehaviour
     //-- hide add banner
     public void HideADBanner()
     {
-        if (!CanShowAD())
+        if (adsManager == null)
         {
             return;
         }
@@ -292,7 +293,6 @@ public class KMADController : MonoBehaviour
         if (diffSecs > VIDEO_AD_INTERVAL_SEC)
         {
             ResetShowVideoTime();
-            SaveShowVideoTimes();
             return 0;
         }
         else

@@ -318,7 +318,8 @@ public class KMADManager : MonoBehaviour {
 				break;
 			
 			case KMADBannerType.RevMobBanner:
-				revmob.ShowBanner();
+				revmobBanner = revmob.CreateBanner();
+				revmobBanner.Show();
 				Debug.Log("------ RevMob banner");		
 				break;
 

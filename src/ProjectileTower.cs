@@ -14,10 +14,10 @@ public class ProjectileTower :Projectile
 		// The stats are copied so later tower upgrades do not change a projectile already in
 		// flight.
 		stat = parent.GetComponent<Tower> ().stat.Copy ();
+		this.parent = parent;
 		LookAtTarget(t.transform.position);
 		target = t;
 		baseStat = stat;
-		this.parent = parent;
 		isInit = true;
 		Destroy (gameObject, destoryTime);
 	}

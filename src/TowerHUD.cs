@@ -4,7 +4,7 @@ public class TowerHUD : CharacterHUD {
 
     public override void InitHUD (){
         // Without a HUD root or controller, the component removes itself and isInit stays false.
-        if (HUDRoot.go == null&&hudCtrl==null) {
+        if (HUDRoot.go == null||hudCtrl==null) {
             print("hud not find");
             Destroy(this);
             return ;

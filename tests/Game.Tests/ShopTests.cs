@@ -68,8 +68,6 @@ public class ShopTests
         Assert.Contains("interstitial shown", Logged(() => ads.ShowAD()));
         ads.ShowAD(); // the next interstitial is not loaded yet: the banner instead
         Assert.True(ads.adsManager.isBannerShown);
-        EngineHost.Run(15.1f);
-        Assert.False(ads.adsManager.isBannerShown);
         Click("BtnRemoveAD");
         Click("BtnNo");
         Assert.Equal(150, GM.goldCount);
@@ -78,6 +76,8 @@ public class ShopTests
         Click("BtnRemoveAD");
         Click("BtnOK");
         Assert.Equal(50, GM.goldCount);
+        EngineHost.Run(15.1f); // the banner shown before the removal goes all the same
+        Assert.False(ads.adsManager.isBannerShown);
         Assert.DoesNotContain("AdsManager", Logged(() => ads.ShowAD()));
     }
 
