@@ -36,8 +36,8 @@ public class AttributeFire : CharAttribute {
 	}
 
 	/// <summary>
-	/// Stacking keeps the stronger value of each setting. Changing frequency here does not
-	/// reschedule the InvokeRepeating that is already running.
+	/// Stacking keeps the stronger value of each setting; a faster frequency restarts the ticks at
+	/// the new rate.
 	/// </summary>
 	public void Append(float lifeTime,int ATK,float frequency){
 		if (this.ATK < ATK) {
@@ -45,6 +45,8 @@ public class AttributeFire : CharAttribute {
 		}
 		if (this.frequency > frequency) {
 			this.frequency = frequency;
+			CancelInvoke ("UnderAttack");
+			InvokeRepeating ("UnderAttack", frequency, frequency);
 		}
 		if (this.lifeTime < lifeTime) {
 			this.lifeTime = lifeTime;

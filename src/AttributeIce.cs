@@ -47,7 +47,7 @@ public class AttributeIce : CharAttribute {
 		// speedScale becomes 0 only if the target accepts the static state.
 		if(target.StaticStateEvent(time)){
 			target.baseStat.speedScale = 0;
-			AddStateEffect (2f);
+			AddStateEffect (time);
 		}
 	}
 	//解冻方法

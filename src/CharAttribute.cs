@@ -60,8 +60,8 @@ public abstract class CharAttribute : MonoBehaviour{
 		if(stateEffect!=null)return;
 		stateEffect=AttributeAssets.self.AddStateEffect(this.gameObject,GetAttributeType());
 		Vector3 tPos=this.transform.position;
-		// Requires a child named "HUDPos", and places the effect at half its height.
-		tPos.y=this.transform.Find("HUDPos").position.y/2;
+		// Requires a child named "HUDPos", and places the effect halfway up to it.
+		tPos.y=(tPos.y+this.transform.Find("HUDPos").position.y)/2;
 		stateEffect.transform.position=tPos;
 		// A time of 0 or less keeps the visual until RemoveState.
 		if(time>0)

@@ -245,6 +245,7 @@ public class CharPlayer : LifeBody {
 	/// </summary>
 	protected override void MoveToTarget() {
 		LookAtTarget(attackTarget.transform.position);
+		targetDistance = Vector3.Distance(attackTarget.transform.position, mTransform.position);
 		Move();
 	}
 

@@ -55,8 +55,8 @@ public class EnemyCateranThin : Enemy
             baseStat.HP -= 1;
             hp = 1;
         }
-        // Death needs HP below zero; reaching exactly 0 leaves the enemy alive.
-        if (baseStat.HP < 0)
+        // HP of 0 or less is death.
+        if (baseStat.HP <= 0)
         {
             state = CharState.Death;
             Death(1.6f);

@@ -24,7 +24,7 @@ public class KMGlobalVar {
 	/// </summary>
 	public static string platform = "Android";
 	public static string appID = "com.syderex.free.DungeonCrisis";
-	public static string appURL = "http://play.google.com/store/apps/details?id=com.syderex.free.ChineseZombies";
+	public static string appURL = "http://play.google.com/store/apps/details?id=" + appID;
 	public static string channelID = "GooglePlay";
     /// <summary>
     /// KMADController.ShowMoreGames opens this address.

@@ -136,8 +136,8 @@ using UnityEngine;
 				baseStat.HP-=1;
 				dmg=1;
 			}// end if
-			// Death needs HP below 0. HP of exactly 0 keeps the unit alive.
-			if(baseStat.HP<0){
+			// HP of 0 or less is death.
+			if(baseStat.HP<=0){
 				state=CharState.Death;
 				Death(1.6f);
 			}
@@ -180,7 +180,7 @@ using UnityEngine;
 				baseStat.HP-=1;
 				dmg=1;
 			} // end if
-			if(baseStat.HP<0){ // 如果受到攻击的时候减少了血量
+			if(baseStat.HP<=0){ // 如果受到攻击的时候减少了血量
 				Death(1.6f);
 				state=CharState.Death;
 			}

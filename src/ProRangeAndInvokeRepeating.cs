@@ -21,8 +21,8 @@ public class ProRangeAndInvokeRepeating : Projectile {
         Destroy(gameObject, destoryTime);
 
         targetLM = parent.targetLM;
-        // A negative rate falls back to 0.2 s; zero is left as it is.
-        if (repeatRate < 0)
+        // A rate of zero or less falls back to 0.2 s.
+        if (repeatRate <= 0)
             repeatRate = .2f;
         // Hits start at once and repeat every repeatRate seconds until canInvokeTime stops them,
         // about 5 ticks with the defaults.

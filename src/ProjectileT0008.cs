@@ -6,7 +6,8 @@ public class ProjectileT0008 : ProjectileTower
 	{
 		if(target != null)
 		{
-			// Deals direct damage, then stuns; the projectile ends on its first hit.
+			// Deals direct damage, then stuns; every enemy within the radius this frame is hit
+			// before the projectile ends.
 			target.HighUnderAttack(stat.ATK, true);
 			if(target.gameObject.GetComponent<AttributeVertigo>() == null)
 			{

@@ -25,9 +25,9 @@ public class T_WitchStaff : Tower {
     protected override void Attack ()
     {
         PotionFormWitchStaff p;
-        // The first potion goes on firePoint and any later one on firePoint2, so two stocked
-        // potions sit at separate points.
-        if (potions.Count==0) {
+        // A potion goes on firePoint unless the one in stock sits there, then on firePoint2, so two
+        // stocked potions sit at separate points.
+        if (potions.Count==0 || Vector3.Distance(potions[0].transform.position, firePoint2.position) < Vector3.Distance(potions[0].transform.position, firePoint.position)) {
             p = KMTools.AddChild<PotionFormWitchStaff>(firePoint.gameObject,RangePotionPre());
         }
         else

@@ -17,8 +17,8 @@ public class UIBtnShowInPlatform : MonoBehaviour
 	{
 		bool is_show = false;
 		
-		// Only the macOS editor counts as the editor here.
-		if (isShowInEditor && Application.platform == RuntimePlatform.OSXEditor)
+		// Any editor (macOS, Windows, Linux) counts as the editor here.
+		if (isShowInEditor && Application.isEditor)
 		{
 			is_show = true;
 		}

@@ -28,7 +28,7 @@ namespace UnityEngine
 
     public enum RuntimePlatform
     {
-        OSXEditor = 0, IPhonePlayer = 8, Android = 11, WP8Player = 20,
+        IPhonePlayer = 8, Android = 11, WP8Player = 20,
     }
 
     public static class Application
@@ -36,6 +36,7 @@ namespace UnityEngine
         internal static string s_LoadedLevelName = "";
 
         public static RuntimePlatform platform => RuntimePlatform.Android;
+        public static bool isEditor => false; // a player build
         public static string loadedLevelName => s_LoadedLevelName;
 
         /// <summary>At the end of the frame: every object but the DontDestroyOnLoad ones goes, and the host builds the level.</summary>
