@@ -3,7 +3,7 @@ using UnityEngine;
 /// 物体出现时候的效果
 /// </summary>
 public class CreateObj : MonoBehaviour {
-	protected float startTime;
+	protected float elapsed;
 	void Start () {
 		Init();
 	}// end start
@@ -26,9 +26,9 @@ public class CreateObj : MonoBehaviour {
 	/// 两秒之内 物体从0->原尺寸
 	/// </summary>
 	protected virtual void Effect(){
-		startTime+=Time.deltaTime;
+		elapsed+=Time.deltaTime;
 		// t reaches 1 at two seconds, where Lerp returns exactly Vector3.one.
-		transform.localScale=Vector3.Lerp(transform.localScale,Vector3.one,startTime/2.0f); // 两秒大小回复
-		if(startTime/2.0f>1)Destroy(this); // 销毁脚本
+		transform.localScale=Vector3.Lerp(transform.localScale,Vector3.one,elapsed/2.0f); // 两秒大小回复
+		if(elapsed/2.0f>1)Destroy(this); // 销毁脚本
 	}// end effect
 }

@@ -45,15 +45,15 @@ public class EnemyCateranThin : Enemy
             currentCount = stat.underAttackCount;
         }
         paramTime = Time.time;
-        int hp = atk - baseStat.DEF;
-        if (hp > 0)
+        int dmg = atk - baseStat.DEF;
+        if (dmg > 0)
         {
-            baseStat.HP -= hp;
+            baseStat.HP -= dmg;
         }
         else
         {
             baseStat.HP -= 1;
-            hp = 1;
+            dmg = 1;
         }
         // HP of 0 or less is death.
         if (baseStat.HP <= 0)
@@ -61,6 +61,6 @@ public class EnemyCateranThin : Enemy
             state = CharState.Death;
             Death(1.6f);
         }
-        charHUD.ShowUnderAttackHUD(hp);
+        charHUD.ShowUnderAttackHUD(dmg);
     }
 }

@@ -35,11 +35,11 @@ public class EnemyCtrl : MonoBehaviour
     /// </summary>
     public Enemy CreateEnemy(StatEnemy s, Vector3 pos)
     {
-        Enemy enemy = FindEnemyPreByStat(s.strKey);
-        if (enemy != null)
+        Enemy enemyPre = FindEnemyPreByStat(s.strKey);
+        if (enemyPre != null)
         {
             // Returns null for an unknown key, and nothing is spawned or counted.
-            Enemy e = KMTools.AddChild<Enemy>(gameObject, enemy, true, false);
+            Enemy e = KMTools.AddChild<Enemy>(gameObject, enemyPre, true, false);
             e.transform.position = pos;
             // Init receives s before StatStrengthen changes it; whether the enemy sees the boost
             // depends on Init keeping a reference to s rather than copying it.
@@ -89,13 +89,13 @@ public class EnemyCtrl : MonoBehaviour
     /// </summary>
     public Boss CreateBoss(StatEnemy s,Vector3 pos)
     {
-        Boss boss = FindBossByStrKey(s.strKey);
-        if (boss != null)
+        Boss bossPre = FindBossByStrKey(s.strKey);
+        if (bossPre != null)
         {
-            Boss boss0  = KMTools.AddChild<Boss>(gameObject, boss, true, false);
-            boss0.transform.position = pos;
+            Boss boss  = KMTools.AddChild<Boss>(gameObject, bossPre, true, false);
+            boss.transform.position = pos;
             // As with CreateEnemy, the boss is initialised before its stat is strengthened.
-            boss0.Init(s);
+            boss.Init(s);
             if (GM.difficulty == Difficulty.Hard)
             {
                 StatStrengthen(s);
@@ -104,11 +104,11 @@ public class EnemyCtrl : MonoBehaviour
             {
                 StatStrengthen(s);
             }
-            enemys.Add(boss0);
-            return boss0;
+            enemys.Add(boss);
+            return boss;
         }
         // The key is unknown: no boss.
-        return boss;
+        return bossPre;
     }
     /// <summary>
     /// 敌人属性强化

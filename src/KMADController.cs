@@ -264,9 +264,9 @@ public class KMADController : MonoBehaviour
 
     #region KM-MOBILE-AD
 
-    public void ShowVideoADWithCallback(System.Action<ShowResult> callback_foo)
+    public void ShowVideoADWithCallback(System.Action<ShowResult> callback)
     {
-		ShowUnityADWithCallback (callback_foo);
+		ShowUnityADWithCallback (callback);
     }
 
     /// <summary>

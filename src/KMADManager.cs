@@ -106,14 +106,14 @@ public class KMADManager : MonoBehaviour {
 			requestCount--;
 		}
 
-		string rate1 = MobclickAgent.GetConfigParamsForKey("ADFullScreenRate");
-		string rate2 = MobclickAgent.GetConfigParamsForKey("ADBannerRate");
+		string fullScreenRateText = MobclickAgent.GetConfigParamsForKey("ADFullScreenRate");
+		string bannerRateText = MobclickAgent.GetConfigParamsForKey("ADBannerRate");
 
 		// The remote rates are only applied when both keys are present, so one rate is never
 		// updated without the other. int.Parse throws on non-numeric text.
-		if (!String.IsNullOrEmpty(rate1) && !String.IsNullOrEmpty(rate2) && !isGetParam) {
-			adFullScreenRate = int.Parse(rate1);
-			adBannerRate = int.Parse(rate2);
+		if (!String.IsNullOrEmpty(fullScreenRateText) && !String.IsNullOrEmpty(bannerRateText) && !isGetParam) {
+			adFullScreenRate = int.Parse(fullScreenRateText);
+			adBannerRate = int.Parse(bannerRateText);
 			isGetParam = true;
 			CancelInvoke("GetRemoteAdRate");
 

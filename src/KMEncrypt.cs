@@ -9,10 +9,10 @@ public class KMEncrypt : MonoBehaviour
 
     private void Test ()
     {
-        // Same key on both calls, so dr should match the input.
-        string temp = KMTools.Encrypt("{user:28, aaa:47777}", "prilabex.key");
-        string dr = KMTools.Decrypt (temp, "prilabex.key");
-        Debug.Log("The encrypted str: " + temp);
-        Debug.Log("The decrypt : " + dr);
+        // Same key on both calls, so decrypted should match the input.
+        string encrypted = KMTools.Encrypt("{user:28, aaa:47777}", "prilabex.key");
+        string decrypted = KMTools.Decrypt (encrypted, "prilabex.key");
+        Debug.Log("The encrypted str: " + encrypted);
+        Debug.Log("The decrypt : " + decrypted);
     }
 }

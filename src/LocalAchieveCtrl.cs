@@ -25,16 +25,16 @@ public class LocalAchieveCtrl : MonoBehaviour {
 		var ach = AchievementCtrl.GetAchTarget;
 		if (achsList.Count == 0) {
 			foreach (var i in ach.Select((v,ix) => new {v,ix})) {
-				var j = i.v;
+				var achParam = i.v;
 				var a = KMTools.AddChild<UIAchievement>(tblAchievement.gameObject, achPre);
-				a.Init(j);
-				if (j.copper > 0)
-					a.AddAward(grpCopperPre, j.copper);
-				if (j.gold > 0)
-					a.AddAward(grpGoldPre, j.gold);
-				if (j.EXP > 0)
-					a.AddAward(grpEXPPre, j.EXP);
-				a.ChangeDesc(j.desc);
+				a.Init(achParam);
+				if (achParam.copper > 0)
+					a.AddAward(grpCopperPre, achParam.copper);
+				if (achParam.gold > 0)
+					a.AddAward(grpGoldPre, achParam.gold);
+				if (achParam.EXP > 0)
+					a.AddAward(grpEXPPre, achParam.EXP);
+				a.ChangeDesc(achParam.desc);
 				a.RefreshButton(AchievementCtrl.GetAchState.isDone[i.ix], AchievementCtrl.GetAchState.isGot[i.ix]);
 				achsList.Add(a);
 			}

@@ -34,9 +34,9 @@ public class NPCCtrl : MonoBehaviour {
 	/// Returns null and spawns nothing when no prefab has the given name.
 	/// </summary>
 	public NPC CreateNPCByName(string name, Vector3 pos){
-		NPC targetNPC = FindNPCPreByName(name);
-		if( targetNPC != null ){
-			NPC tmp = KMTools.AddChild<NPC>( gameObject,targetNPC, true ,false);
+		NPC npcPre = FindNPCPreByName(name);
+		if( npcPre != null ){
+			NPC tmp = KMTools.AddChild<NPC>( gameObject,npcPre, true ,false);
 			tmp.InitNPC();
 			tmp.transform.position = pos;
 			return tmp;

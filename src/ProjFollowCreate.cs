@@ -45,10 +45,10 @@ public class ProjFollowCreate : ProjectileEnemy {
 	{
 		if(target != null)
 		{
-			Vector3 direction = target.transform.position;
+			Vector3 lookPos = target.transform.position;
 			// Keeps the aim level so the projectile does not climb or dive toward the target.
-			direction.y = transform.position.y;
-			transform.LookAt(direction);
+			lookPos.y = transform.position.y;
+			transform.LookAt(lookPos);
 			transform.position += transform.forward * speed * Time.deltaTime;
 		}else{
 			// Stops spawning before destroying, once the target is lost.

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 public class ProjectileRange : Projectile {
-    protected bool isAtk;
+    protected bool isAtkOver;
     public float rMax = 5;
     public float rDouble = 1.1f;
     protected List<LifeBody> atkTargets = new List<LifeBody>();
@@ -14,13 +14,13 @@ public class ProjectileRange : Projectile {
         }
         else //达到范围销毁
         {
-            isAtk = true;
+            isAtkOver = true;
             Destroy(gameObject);
         }
     }
     
     protected override void SendMessageToTarget() {
-        if (isAtk)
+        if (isAtkOver)
             return;
         // atkTargets makes each body take damage at most once for the whole ring.
         foreach (LifeBody lb in atkTargets)
@@ -39,8 +39,8 @@ public class ProjectileRange : Projectile {
 
     protected override void ColliderEvent() {
         // Layer is decided from this object's own layer, not from selfType or tLM.
-        int enemyLM = LayerMask.NameToLayer("Enemy");
-        if (gameObject.layer == enemyLM) {
+        int enemyLayer = LayerMask.NameToLayer("Enemy");
+        if (gameObject.layer == enemyLayer) {
             foreach (Collider c in Physics.OverlapSphere(transform.position, radius, LayerMaskCtrl.playerLM)) {
                 target = c.GetComponent<LifeBody>();
                 SendMessageToTarget();
@@ -48,7 +48,7 @@ public class ProjectileRange : Projectile {
         }
         else {
             // NameToLayer gives a layer index, so it is shifted into a bit mask here.
-            foreach (Collider c in Physics.OverlapSphere(transform.position, radius, 1 << enemyLM)) {
+            foreach (Collider c in Physics.OverlapSphere(transform.position, radius, 1 << enemyLayer)) {
                 target = c.GetComponent<LifeBody>();
                 SendMessageToTarget();
             }

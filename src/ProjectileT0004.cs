@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class ProjectileT0004 : ProjectileTower 
 {
-	protected bool isAtk = false;
+	protected bool isAtkOver = false;
 
 	public float rMax = 5;
 	public float rDouble = 1.1f;
@@ -32,7 +32,7 @@ public class ProjectileT0004 : ProjectileTower
 		}
 		else
 		{
-			isAtk = true;
+			isAtkOver = true;
 			// Once the ring reaches full size it stops hitting and is destroyed.
 			Destroy(gameObject);
 		}
@@ -40,7 +40,7 @@ public class ProjectileT0004 : ProjectileTower
 
 	protected override void SendMessageToTarget()
 	{
-		if(isAtk)
+		if(isAtkOver)
 		{
 			return;
 		}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class ProjectileT0006 : ProjectileTower 
 {
-	protected bool isAtk = false;
+	protected bool isAtkOver = false;
 
 	/// <summary>
 	/// Not serialized because Init always overwrites it from ATKRange.
@@ -25,7 +25,7 @@ public class ProjectileT0006 : ProjectileTower
 
 	protected override void SendMessageToTarget()
 	{
-		if(isAtk)
+		if(isAtkOver)
 		{
 			return;
 		}
@@ -84,7 +84,7 @@ public class ProjectileT0006 : ProjectileTower
 		{
 			// Unlike T0004, the ring is not destroyed at full size; it stays until destoryTime but
 			// no longer hits.
-			isAtk = true;
+			isAtkOver = true;
 		}
 	}
 }

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class ProjectileT0007 : ProjectileTower 
 {
-	protected bool isAtk = false;
+	protected bool isAtkOver = false;
 	
 	public float rMax = 5;
 	public float rDouble = 1.1f;
@@ -30,7 +30,7 @@ public class ProjectileT0007 : ProjectileTower
 		}
 		else
 		{
-			isAtk = true;
+			isAtkOver = true;
 			Destroy(gameObject);
 		}
 	}
@@ -50,7 +50,7 @@ public class ProjectileT0007 : ProjectileTower
 	
 	protected override void SendMessageToTarget()
 	{
-		if(isAtk)
+		if(isAtkOver)
 		{
 			return;
 		}

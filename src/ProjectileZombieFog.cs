@@ -8,20 +8,20 @@ public class ProjectileZombieFog : ProjectileEnemy {
 
 	public Transform attackPoint;
 	protected List<LifeBody> targets = new List<LifeBody>();
-	protected float timeParam = 2f;
+	protected float spawnTime = 2f;
 	public float waitTime = 2f;
 
 	public override void Init(LifeBody parent, LifeBody t)
 	{
-		// Spawn time, read by isCollider to delay the first hit.
-		timeParam = Time.time;
+		// Spawn time, read by IsWaitOver to delay the first hit.
+		spawnTime = Time.time;
 		base.Init(parent, t);
 	}
 
 	protected override void ColliderEvent()
 	{
 		// Hits are ignored until waitTime seconds after Init.
-		if(!isCollider())
+		if(!IsWaitOver())
 		{
 			return;
 		}
@@ -73,10 +73,10 @@ public class ProjectileZombieFog : ProjectileEnemy {
 	{
 	}
 
-	protected virtual bool isCollider()
+	protected virtual bool IsWaitOver()
 	{
 		// With waitTime 2 and spawn time 10, hits start only after time 12.
-		return Time.time > (waitTime + timeParam);
+		return Time.time > (waitTime + spawnTime);
 	}
 
 	protected override void OnDrawGizmosSelected()

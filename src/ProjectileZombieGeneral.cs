@@ -8,9 +8,9 @@ public class ProjectileZombieGeneral : ProjectileEnemy
 		// Chases on the ground plane only while isMove is set and a target exists.
 		if (isMove && target != null)
 		{
-			Vector3 direction = target.transform.position;
-			direction.y = transform.position.y;
-			transform.LookAt(direction);
+			Vector3 lookPos = target.transform.position;
+			lookPos.y = transform.position.y;
+			transform.LookAt(lookPos);
 			transform.position += transform.forward * speed * Time.deltaTime;
 		}
     }

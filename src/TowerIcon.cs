@@ -7,7 +7,7 @@ public class TowerIcon : DragObject {
 
     public Tower towerPrefab;
 
-    protected Tower mouseT;
+    protected Tower previewTower;
     protected GameCtrl gameCtrl;
     protected UIFilledSprite sprFill;
 
@@ -20,7 +20,7 @@ public class TowerIcon : DragObject {
     /// True when the player can pay for the tower. For example, MP 30 with needMP 30 still counts
     /// as enough.
     /// </summary>
-    protected bool isMP{
+    protected bool hasEnoughMP{
         get{return player.stat.MP-stat.needMP>=0;}}
 
     protected GameObject lackMPSpr;
@@ -49,7 +49,7 @@ public class TowerIcon : DragObject {
         }
         // The icon can be dragged only when the player has enough MP and no cooldown is running.
         // The lack-of-MP marker is shown while MP is short and removed once it is enough again.
-        if (isMP) {
+        if (hasEnoughMP) {
             if (!isCooldown) {
                 GetComponent<Collider>().enabled = true;
                 if (lackMPSpr != null)
@@ -69,8 +69,8 @@ public class TowerIcon : DragObject {
     {
         // Releasing the press always destroys the dragged preview. Placing a real tower is not
         // handled here.
-        if (mouseT != null)
-            Destroy(mouseT.gameObject);
+        if (previewTower != null)
+            Destroy(previewTower.gameObject);
     }
 
     void OnPress(bool pressed) {
@@ -82,13 +82,13 @@ public class TowerIcon : DragObject {
             // The preview is created at the cursor's world position. Its Tower script, HUD and
             // collider are turned off so it does not act, draw a HUD, or block the placement
             // raycast.
-            mouseT = Instantiate(towerPrefab,
+            previewTower = Instantiate(towerPrefab,
                 Camera.main.ScreenToWorldPoint(Input.mousePosition),
                 Quaternion.identity) as Tower;
-            target = mouseT.transform;
-            mouseT.enabled = false;
-            mouseT.GetComponent<CharacterHUD>().enabled = false;
-            mouseT.GetComponent<Collider>().enabled = false;
+            target = previewTower.transform;
+            previewTower.enabled = false;
+            previewTower.GetComponent<CharacterHUD>().enabled = false;
+            previewTower.GetComponent<Collider>().enabled = false;
         }
 
         if (!pressed)
@@ -111,8 +111,8 @@ public class TowerIcon : DragObject {
                 Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
                 RaycastHit hit;
 
-                Tower towrHU=target.gameObject.GetComponent<Tower>();
-                if (towrHU == null && towrHU.child == null)
+                Tower tower=target.gameObject.GetComponent<Tower>();
+                if (tower == null && tower.child == null)
                     return;
                 // The ray reaches 100 units and hits only tower-base and ground layers. The two
                 // masks are added together, which matches OR only when they share no bits.
@@ -125,13 +125,13 @@ public class TowerIcon : DragObject {
                         // the base. Anything else turns it red and leaves it on the hit point at
                         // height 0.
                         if(tb!=null && tb.tower==null){
-                            towrHU.SetColor (Color.green);
-                            towrHU.transform.position = tb.transform.position;
+                            tower.SetColor (Color.green);
+                            tower.transform.position = tb.transform.position;
                         }else{
-                            towrHU.SetColor (Color.red);
+                            tower.SetColor (Color.red);
                             Vector3 p = hit.point;
                             p.y = 0;
-                            towrHU.transform.position = p;
+                            tower.transform.position = p;
                         }
                     }
                 }
@@ -142,8 +142,8 @@ public class TowerIcon : DragObject {
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
 
-            Tower towrHU=target.gameObject.GetComponent<Tower>();
-            if (towrHU == null &&towrHU.child==null)
+            Tower tower=target.gameObject.GetComponent<Tower>();
+            if (tower == null &&tower.child==null)
                 return;
             if (Physics.Raycast(ray, out hit, 100,LayerMaskCtrl.TBaseLM+LayerMaskCtrl.groundLM ))
             {
@@ -152,13 +152,13 @@ public class TowerIcon : DragObject {
                     
                     TowerBase tb = hit.collider.GetComponent<TowerBase>();
                     if(tb!=null && tb.tower==null){
-                        towrHU.SetColor (Color.green);
-                        towrHU.transform.position = tb.transform.position;
+                        tower.SetColor (Color.green);
+                        tower.transform.position = tb.transform.position;
                     }else{
-                        towrHU.SetColor (Color.red);
+                        tower.SetColor (Color.red);
                         Vector3 p = hit.point;
                         p.y = 0;
-                        towrHU.transform.position = p;
+                        tower.transform.position = p;
                     }
                 }
             }
