@@ -518,7 +518,7 @@ public class BattleCtrl : MonoBehaviour {
     }
 	void Start () {
         StartPrologue();
-        RamdonEnemy();
+        AddTestEnemies();
 	}
 
     void Update()
@@ -666,18 +666,18 @@ public class BattleCtrl : MonoBehaviour {
 
     void CreateEnemy(StatEnemy s)
     {
-        EnemyCtrl.self.CreateEnemy(s, new Vector3(0, 0, 0));
+        EnemyCtrl.self.CreateEnemy(s, Vector3.zero);
     }
 
     /// <summary>
     /// Appends test enemies from "data/battleTest" after any list given to Init.
     /// </summary>
-    void RamdonEnemy()
+    void AddTestEnemies()
     {
-        StatEnemy[] sa = ReadFileTool.AddressToClasses<StatEnemy>("data/battleTest");
-        for (int i = 0; i < sa.Length; i++)
+        StatEnemy[] testEnemies = ReadFileTool.AddressToClasses<StatEnemy>("data/battleTest");
+        for (int i = 0; i < testEnemies.Length; i++)
         {
-            enemyList.Add(sa[i]);
+            enemyList.Add(testEnemies[i]);
         }
     }
 }

@@ -131,11 +131,11 @@ public class ActionBase : MonoBehaviour
         AchievementCtrl.curAch.levels++;
         if (GM.difficulty == Difficulty.Hard)
             AchievementCtrl.curAch.hardLevels++;
-        AchievementCtrl.RefreshAch(3);
-        AchievementCtrl.RefreshAch(7);
-        AchievementCtrl.RefreshAch(19);
-        AchievementCtrl.RefreshAch(20);
-        AchievementCtrl.RefreshAch(21);
+        AchievementCtrl.RefreshAch((int)AchEnum.FirstWin);
+        AchievementCtrl.RefreshAch((int)AchEnum.WinStreak3);
+        AchievementCtrl.RefreshAch((int)AchEnum.WinStreak10);
+        AchievementCtrl.RefreshAch((int)AchEnum.FirstHardWin);
+        AchievementCtrl.RefreshAch((int)AchEnum.HardWins10);
     }
 
     //特殊动作，（游戏结束）

@@ -26,9 +26,7 @@ public class BossEmperor : Boss {
         LookAtTarget(attackTarget.transform.position);
 
         // Range(1, 4) on ints gives 1 to 3, one per attack pattern.
-        int a = UnityEngine.Random.Range(1, 4);
-
-        switch (a)
+        switch (UnityEngine.Random.Range(1, 4))
         {
 
             case 1:
@@ -113,11 +111,11 @@ public class BossEmperor : Boss {
     protected void CreateFire02()
     {
         // Range(-7, 8) on ints gives -7 to 7, a square offset around the boss.
-        int rangeA = UnityEngine.Random.Range(-7, 8);
-        int rangeB = UnityEngine.Random.Range(-7, 8);
+        int offsetX = UnityEngine.Random.Range(-7, 8);
+        int offsetZ = UnityEngine.Random.Range(-7, 8);
 
         // Moves the shared fire point; later calls move it again.
-        firePoint.position = transform.position + new Vector3(rangeA, 0, rangeB);
+        firePoint.position = transform.position + new Vector3(offsetX, 0, offsetZ);
 
         AddProjectile(firePoint.gameObject);
     }

@@ -9,9 +9,7 @@ public class BossGiantSpider : Boss {
     {
         base.LookAtTarget(attackTarget.transform.position);
 
-        int i = UnityEngine.Random.Range(0, 2);
-
-        if (i == 0)
+        if (UnityEngine.Random.Range(0, 2) == 0)
         {
             ATKAnim("attack01", 0.2f);
             Invoke("AttackSphere", attackWaitTime01 / baseStat.speedScale);

@@ -25,9 +25,7 @@ public class BossMaster : Boss {
         LookAtTarget(attackTarget.transform.position);
 
         // Range(1, 5) gives 1 to 4, one per pattern.
-        int a = UnityEngine.Random.Range(1, 5);
-
-        switch (a)
+        switch (UnityEngine.Random.Range(1, 5))
         {
             case 1:
                 ATKAnim("attack01", 0.2f);

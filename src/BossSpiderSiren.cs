@@ -20,9 +20,7 @@ public class BossSpiderSiren : Boss {
         LookAtTarget(attackTarget.transform.position);
 
         // Range(1, 5) gives 1 to 4; pattern 4 plays attack06.
-        int a = UnityEngine.Random.Range(1, 5);
-
-        switch (a)
+        switch (UnityEngine.Random.Range(1, 5))
         {
             case 1:
 

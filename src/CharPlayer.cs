@@ -20,7 +20,7 @@ public class CharPlayer : LifeBody {
 	protected RaycastHit hit;
 	protected RaycastHit uiHit;
 	protected Transform mTransform;
-	protected float touchParam;
+	protected float lastNoTouchTime;
 	Arrow arrow;
 	protected CharacterController charCtrl;
 	protected GameCtrl gameCtrl;
@@ -74,8 +74,7 @@ public class CharPlayer : LifeBody {
 		// Equipment must be added before base.Init and before the MP timer starts, because
 		// AddEquipStat also sets maxHP and maxMP.
 		AddEquipStat();
-		GameObject tempWeapon = CharCtrl.self.FindWeaponByName(GM.getStrKeyWeapon);
-		KMTools.AddGameObj(weaponPoint, tempWeapon);
+		KMTools.AddGameObj(weaponPoint, CharCtrl.self.FindWeaponByName(GM.getStrKeyWeapon));
 		wTrail = weaponPoint.GetComponentInChildren<WeaponTrail>();
 		if (cExplosion == null)
 			cExplosion = GetComponentInChildren<CharExplosion>();
@@ -107,7 +106,7 @@ public class CharPlayer : LifeBody {
 		if (Input.touchCount == 1) { //打击点击事件
 			// The 0.05 s gap counts from the last frame with no single touch, so a hold is only
 			// handled after that delay, and taps on NGUI widgets or during icon drags are ignored.
-			if (Time.time > touchParam + 0.05f && !UICamera.Raycast(Input.mousePosition, ref uiHit) && !gameCtrl.isDragIcon) { //排除UI点击和连续不断的事件请求
+			if (Time.time > lastNoTouchTime + 0.05f && !UICamera.Raycast(Input.mousePosition, ref uiHit) && !gameCtrl.isDragIcon) { //排除UI点击和连续不断的事件请求
 				Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 				// Enemies are tested before loot and loot before ground, so a tap that covers
 				// several layers uses the first match in that order.
@@ -149,7 +148,7 @@ public class CharPlayer : LifeBody {
 		} else {
 			// With no single touch, this keeps the tap timer current and picks a nearby enemy
 			// automatically.
-			touchParam = Time.time;
+			lastNoTouchTime = Time.time;
 			if (attackTarget == null) {
 				attackTarget = cExplosion.CheckEnemy();
 			}
@@ -318,8 +317,8 @@ public class CharPlayer : LifeBody {
 		charAnim.DefaultPlay("dead");
 		Invoke("DeathUIEvent", 0.2f);
 		AchievementCtrl.curAch.deaths++;
-		AchievementCtrl.RefreshAch(1);//1死亡成就
-		AchievementCtrl.RefreshAch(2);//2.//累计死亡
+		AchievementCtrl.RefreshAch((int)AchEnum.FirstDeath);//1死亡成就
+		AchievementCtrl.RefreshAch((int)AchEnum.Deaths50);//2.//累计死亡
 		// Clearing isInit stops Update from running the state machine and makes the player ignore
 		// further hits.
 		isInit = false;

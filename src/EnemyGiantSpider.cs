@@ -19,8 +19,7 @@ public class EnemyGiantSpider : Enemy
     {
         LookAtTarget(attackTarget.transform.position);
         // The int bounds exclude 2, giving an even choice between the two attacks.
-        int randomNum = Random.Range(0, 2);
-        if (randomNum == 0)
+        if (Random.Range(0, 2) == 0)
         {
             ATKAnim("attack01", 0.2f);
             // The delay scales down with speedScale, so 0.33 at scale 2 waits 0.165 seconds.

@@ -9,8 +9,8 @@ public class MenuChar : MonoBehaviour {
     private StatChar statChar { get { return GM.getStatChar; } }
     private StatEquip statWeapon { get { return GM.GetEquipped(EquipType.Weapon); } }
     private StatEquip statArmor { get { return GM.GetEquipped(EquipType.Cloth); } }
-    private StatEquip statHelmet { get { return GM.GetEquipped(EquipType.Necklace); } }
-    private StatEquip statNecklace { get { return GM.GetEquipped(EquipType.Helmet); } }
+    private StatEquip statNecklace { get { return GM.GetEquipped(EquipType.Necklace); } }
+    private StatEquip statHelmet { get { return GM.GetEquipped(EquipType.Helmet); } }
     private StatEquip statBoot { get { return GM.GetEquipped(EquipType.Boot); } }
     private StatEquip statRing { get { return GM.GetEquipped(EquipType.Ring); } }
 
@@ -67,30 +67,27 @@ public class MenuChar : MonoBehaviour {
     /// </summary>
     public GameObject FindWeaponByName(string name)
     {
-        GameObject ret = null;
-
         for (int i = 0; i < weaponsPre.Length; i++)
         {
             if (weaponsPre[i].name == name)
             {
-                ret = weaponsPre[i];
-                return ret;
+                return weaponsPre[i];
             }
          
         }
 
-        return ret;
+        return null;
     }
 
     public void UpdateEquipped()
     {
-        GameObject obj = FindWeaponByName(GM.getStrKeyWeapon);
+        GameObject weaponPre = FindWeaponByName(GM.getStrKeyWeapon);
         
         if (currentWeapon != null)
         {
             Destroy(currentWeapon);
         }
-        currentWeapon = KMTools.AddGameObj(weaponPos, obj);
+        currentWeapon = KMTools.AddGameObj(weaponPos, weaponPre);
     }
 
     public void DisplayCharInfo()

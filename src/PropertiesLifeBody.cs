@@ -20,7 +20,7 @@ public class PropertiesLifeBody : Properties{
 			// 如果血越界了
 			if(HP<0)return 0;
 			// For example, HP 5 and maxHP 10 give 0.5. HP above maxHP gives more than 1.
-			return HP*1f/(maxHP*1f);
+			return HP*1f/maxHP;
 		} // end get
 	} // end HPPercent 
 	/// <summary>

@@ -50,15 +50,15 @@ public class ScoreCtrl : MonoBehaviour
             timeParam += Time.deltaTime;
             if (timeParam <= 1)
             {
-                Method01();
+                CountUpResults();
             }
             else if (timeParam <= 2)
             {
-                Method02();
+                TransferRewards();
             }
             else if (timeParam > 2)
             {
-                Method03();
+                GrantAndSave();
             }
         }
     }
@@ -88,17 +88,17 @@ public class ScoreCtrl : MonoBehaviour
             return timeScore + HPScore;
         }
     }
-    bool isMethod01;
-    bool isMethod02;
-    void Method01()
+    bool isCountUpStarted;
+    bool isTransferStarted;
+    void CountUpResults()
     {
-        if (!isMethod01)
+        if (!isCountUpStarted)
         {
-            AchievementCtrl.RefreshAch(4);
-            AchievementCtrl.RefreshAch(5);
-            AchievementCtrl.RefreshAch(6);
-            AchievementCtrl.RefreshAch(12);
-            AchievementCtrl.RefreshAch(13);
+            AchievementCtrl.RefreshAch((int)AchEnum.Kills100);
+            AchievementCtrl.RefreshAch((int)AchEnum.Kills1000);
+            AchievementCtrl.RefreshAch((int)AchEnum.Kills5000);
+            AchievementCtrl.RefreshAch((int)AchEnum.Towers50);
+            AchievementCtrl.RefreshAch((int)AchEnum.Towers500);
 
             SetActiveEvent(false);
 
@@ -110,14 +110,14 @@ public class ScoreCtrl : MonoBehaviour
             //显示以前的
             labCopper.text = GM.copperCount.ToString();
             labEXP.text = GM.pointCount.ToString();
-            isMethod01 = true;
+            isCountUpStarted = true;
             // Both time fields take the level time so that achievements 8 and 9 judge it.
             AchievementCtrl.curAch.greaterThanTime = (int)gameTime;
             AchievementCtrl.curAch.lessThanTime = (int)gameTime;
-            AchievementCtrl.RefreshAch(8);
-            AchievementCtrl.RefreshAch(9);
-            AchievementCtrl.RefreshAch(10);
-            AchievementCtrl.RefreshAch(11);
+            AchievementCtrl.RefreshAch((int)AchEnum.LongBattle);
+            AchievementCtrl.RefreshAch((int)AchEnum.QuickBattle);
+            AchievementCtrl.RefreshAch((int)AchEnum.WinWithoutTower);
+            AchievementCtrl.RefreshAch((int)AchEnum.WinWithoutAttack);
         }
 
         // timeParam is 0 to 1 here, so counts rise from zero over the first second.
@@ -125,15 +125,15 @@ public class ScoreCtrl : MonoBehaviour
         labTime.text = (int)Mathf.Lerp(0, gameTime, timeParam) + "s";
     }
 
-    void Method02()
+    void TransferRewards()
     {
-        if (!isMethod02)
+        if (!isTransferStarted)
         {
             labTime.text = (int)gameTime + "s";
             labKills.text = guiCtrl.kills.ToString();
             labTotalScore.text = totalScore.ToString();
             labHighestScore.text = GM.LoadLevelScore().ToString();
-            isMethod02 = true;
+            isTransferStarted = true;
         }
         // Moves the level rewards into the totals over the second second.
         float lerpT = timeParam - 1;
@@ -146,7 +146,7 @@ public class ScoreCtrl : MonoBehaviour
     /// <summary>
     /// Runs once, because it disables this component, so rewards and saves are not repeated.
     /// </summary>
-    void Method03()
+    void GrantAndSave()
     {
         //显示本关素
         GM.ObtainEXP(guiCtrl.EXPCount);

@@ -28,22 +28,17 @@ public class T_WitchStaff : Tower {
         // A potion goes on firePoint unless the one in stock sits there, then on firePoint2, so two
         // stocked potions sit at separate points.
         if (potions.Count==0 || Vector3.Distance(potions[0].transform.position, firePoint2.position) < Vector3.Distance(potions[0].transform.position, firePoint.position)) {
-            p = KMTools.AddChild<PotionFormWitchStaff>(firePoint.gameObject,RangePotionPre());
+            p = KMTools.AddChild<PotionFormWitchStaff>(firePoint.gameObject,RandomPotionPre());
         }
         else
-            p = KMTools.AddChild<PotionFormWitchStaff>(firePoint2.gameObject,RangePotionPre());
+            p = KMTools.AddChild<PotionFormWitchStaff>(firePoint2.gameObject,RandomPotionPre());
         p.Init (this);
         potions.Add (p);
     }
 
-    protected PotionFormWitchStaff RangePotionPre(){
-        PotionFormWitchStaff p;
+    protected PotionFormWitchStaff RandomPotionPre(){
         // An even chance between the health and the mana potion prefab.
-        if (KMTools.OddsByInt (50))
-            p = potionHPPre;
-        else
-            p = potionMPPre;
-        return p;
+        return KMTools.OddsByInt (50) ? potionHPPre : potionMPPre;
     }
 
     public void RemovePotion(PotionFormWitchStaff p){
