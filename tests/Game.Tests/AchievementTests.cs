@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Achievements (job 15): counted, reported to Game Center, claimed once from the menu's list,
+// Achievements: counted, reported to Game Center, claimed once from the menu's list,
 // saved encrypted.
 public class AchievementTests
 {

@@ -2,8 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The prologue and test battle (job 21): BattleCtrl types its lines out, moves on by clicks, drains
-// the picture and spawns waves from data/battleTest. NPCs (job 22): NPCCtrl makes, finds and
+// The prologue and test battle: BattleCtrl types its lines out, moves on by clicks, drains
+// the picture and spawns waves from data/battleTest. NPCs: NPCCtrl makes, finds and
 // removes an NPC by name.
 public class BattleTestTests
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// A battle level (jobs 1, 2, 9, 12): ActionBase runs the level's schedule from GameLevels to the
+// A battle level: ActionBase runs the level's schedule from GameLevels to the
 // win, and ScoreCtrl pays the level's copper and EXP into GM.
 public class BattleTests
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Enemies and bosses (jobs 6, 7, 8, 10, 11): they find the hero, walk to it and strike; a
+// Enemies and bosses: they find the hero, walk to it and strike; a
 // killed enemy pays out and drops its copper; a boss pattern poisons.
 public class EnemyTests
 {

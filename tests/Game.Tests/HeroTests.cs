@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The hero (jobs 3 and 10): taps to attack, walk and collect, MP regeneration, death and revive.
+// The hero: taps to attack, walk and collect, MP regeneration, death and revive.
 public class HeroTests
 {
     static CharPlayer Hero => GameCtrl.self.character;

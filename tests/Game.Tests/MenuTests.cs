@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The menu (jobs 13 and 14): level select with difficulty locks, starting a level, the equipment.
+// The menu: level select with difficulty locks, starting a level, the equipment.
 public class MenuTests
 {
     static GameObject Obj(string name) => Commands.Find(name);

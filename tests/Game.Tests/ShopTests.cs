@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The shop and ads (jobs 16 to 19): purchases, the gold exchange, remove ads, the banner and
+// The shop and ads: purchases, the gold exchange, remove ads, the banner and
 // interstitial after a won level, the rewarded video and the objects kept across scenes.
 public class ShopTests
 {

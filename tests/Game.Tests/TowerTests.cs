@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Towers (jobs 4 and 5): an icon dragged onto a free base builds its tower, which shoots.
+// Towers: an icon dragged onto a free base builds its tower, which shoots.
 public class TowerTests
 {
     static CharPlayer Hero => GameCtrl.self.character;
