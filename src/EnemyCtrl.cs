@@ -108,7 +108,7 @@ public class EnemyCtrl : MonoBehaviour
             return boss;
         }
         // The key is unknown: no boss.
-        return bossPre;
+        return null;
     }
     /// <summary>
     /// 敌人属性强化
